@@ -40,7 +40,7 @@ namespace Peli
 
             catch  (FileNotFoundException)
             {
-                Sarjis S = new Sarjis();
+                S = new Sarjis();
                 // FileMode.Create replaces any existing file at sarjisfilepath with the newly
                 // serialized schedule.
                 Stream stream = new FileStream(sarjisfilepath, FileMode.Create, FileAccess.Write, FileShare.None);
