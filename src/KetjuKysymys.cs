@@ -103,7 +103,6 @@ namespace Peli
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
 			this.ClientSize = new System.Drawing.Size(300, 137);
-			this.ControlBox = false;
 			this.Controls.Add(this.Teksti);
 			this.Controls.Add(this.Ketjunvaihto);
 			this.Controls.Add(this.Aikalisa);

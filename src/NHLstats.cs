@@ -736,7 +736,7 @@ namespace Peli
             button1.Hide();
 
             ArrayList NHLdata = new ArrayList();
-            Byte[] pageData = sivu.DownloadData("https://www.hockey-reference.com/leagues/NHL_" + KausiVuosi.Vuosi2S() + "_skaters.html");
+            Byte[] pageData = sivu.DownloadData((System.Configuration.ConfigurationManager.AppSettings["NHLTilastoSivusto"] ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_skaters.html");
             string content = Encoding.UTF8.GetString(pageData);
             string position = "";
             string GP = "";
@@ -1060,7 +1060,7 @@ namespace Peli
             // saved at this point.
             ahfpelaajat = Tiedostofunktiot.AHFMoket();
             WebClient sivu2 = new WebClient();
-            pageData = sivu2.DownloadData("https://www.hockey-reference.com/leagues/NHL_" + KausiVuosi.Vuosi2S() + "_goalies.html");
+            pageData = sivu2.DownloadData((System.Configuration.ConfigurationManager.AppSettings["NHLTilastoSivusto"] ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_goalies.html");
             NHLdata = new ArrayList();
             content = Encoding.UTF8.GetString(pageData);
             position = "";

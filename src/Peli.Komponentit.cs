@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Yleisfunktiot;
 
 namespace Peli
 {
@@ -384,7 +385,7 @@ namespace Peli
 			Taulukko(this.Aloitus_vasen, "Aloitus_vasen", 520, 456, 25, 160, 8F);
 			Taulukko(this.Aloitustaulukko, "Aloitustaulukko", 545, 456, 370, 160, 8F);
 			Taulukko(this.Injurytaulukko_yla, "Injurytaulukko_yla", 545, 625, 300, 16, 8F);
-			Taulukko(this.Injurytaulukko, "Injurytaulukko", 545, 641, 300, 85, 8F);
+			Taulukko(this.Injurytaulukko, "Injurytaulukko", 545, 641, 300, 90, 8F);
 			Taulukko(this.Erikoispena_yla, "Erikoispena_yla", 880, 625, 35, 16, 9F);
 			Taulukko(this.Erikoispena_vasen, "Erikoispena_vasen", 855, 641, 25, 175, 9F);
 			Taulukko(this.Erikoispena, "Erikoispena", 880, 641, 35, 175, 9F);
@@ -924,10 +925,28 @@ namespace Peli
 		}
 
 		/// <summary>
-		/// Taulukoiden tekstit: samat taulukot, joita sääntöluokat lukevat.
+		/// Taulukoiden tekstit: samat taulukot, joita sääntöluokat lukevat. Rivin loppu on yksi
+		/// merkki, joten rivin pituus + 1 on Eteneminen-metodin korostuksen rivipituus (53, 43).
 		/// </summary>
 		private void TaulukkoTekstit()
 		{
+			string[] summat = new string[11];
+			for (int i = 0; i < 11; i++)
+				summat[i] = (i + 2).ToString().PadLeft(2);
+			string yla = "";
+			for (int i = 1; i <= 6; i++)
+				yla += "   " + i + "     ";
+			this.Aloitus_yla.Text = yla.Substring(0, 52);
+			this.Aloitus_vasen.Lines = summat;
+			this.Aloitustaulukko.Lines = Aloitus.Taulukko;
+			string louk = "";
+			for (int i = 0; i < 11; i++)
+				louk += summat[i] + "  ";
+			this.Injurytaulukko_yla.Text = louk.Substring(0, 42);
+			this.Injurytaulukko.Lines = Loukkaantumistarkistus.Taulukko;
+			this.Erikoispena_yla.Text = "p e";
+			this.Erikoispena_vasen.Lines = summat;
+			this.Erikoispena.Lines = Penakoodit.Lisataulukko;
 		}
 	}
 }

@@ -86,7 +86,9 @@ namespace Peli
 		}
 
 		/// <summary>
-		/// Uuden ottelun tallennustiedosto: joukkueet, pelaajat, tilastot, asetukset ja alkutila.
+		/// Uuden ottelun tallennustiedosto. TallennusTiedosto on luotuna avausaloituksen tilassa
+		/// (kello 50 ruutua, 5 vs 5, tyhjät kentälliset ja rangaistuspinot, koodit); tässä tulevat
+		/// joukkueet, pelaajat, maalivahdit, jatkoaika ja ottelun tilaston tunnisteet.
 		/// </summary>
 		private TallennusTiedosto UusiTallennus(int vuosi, Joukkue jL, Joukkue jV, int kierros, int osaottelu, Pelityyppi tyyppi)
 		{
@@ -94,76 +96,16 @@ namespace Peli
 			t.KotiJoukkue = jL;
 			t.VierasJoukkue = jV;
 			t.Pelintyyppi = tyyppi;
-
-			// Asetukset. Pudotuspeleissä jatketaan täysin erin, muuten yksi lyhyt jatkoerä.
-			t.Luku = new Random();
+			// Pudotuspeleissä jatketaan täysin erin maaliin asti, muuten yksi lyhyt jatkoerä.
 			if (tyyppi == Pelityyppi.PlayOffs)
 				t.JatkoAjanTyyppi = JatkoAikaTyyppi.PelataanRunkosarjanSaannotMukaan;
 			else
 				t.JatkoAjanTyyppi = JatkoAikaTyyppi.PelataanErienMukaan;
-			t.GMkoodi = new int[] { 1, 3, 0 };
-			t.BMkoodi = new int[] { 1, 4, 0 };
-			t.PSkoodi = new int[] { 3, 6, 0 };
-			t.EiSyottojaTN = 0.1;
-			t.YksiSyottoTN = 0.3;
 
-			// Kello ja laskurit
-			t.Era = 1;
-			t.Eraruudut = 50;
-			t.Kokonaisruudut = 0;
-			t.Kellonaika = new Aika(t.Eraruudut, false);
-			t.MaalitH = 0;
-			t.MaalitV = 0;
-			t.SelostusTeksti = "";
-			t.PlkmH = 5;
-			t.PlkmV = 5;
-			t.PlkmHvanha = 5;
-			t.PlkmVvanha = 5;
-			t.Noppakoodi = new int[3];
-			t.Tila = Pelintila.Ennen;
-			t.Pausentila = PausenTila.ONGOING;
-			t.Reboundindex = Rebound.Eka;
-			t.TaktiikkaH = Taktiikka.NORMAALI;
-			t.TaktiikkaV = Taktiikka.NORMAALI;
-			t.TaktiikkaHpending = Taktiikka.NORMAALI;
-			t.TaktiikkaVpending = Taktiikka.NORMAALI;
-			t.KiekollisenSaaVaihtaa = true;
-			t.KiekollisenPaikka = Paikka.EiMitaan;
-
-			// Rangaistuspinot ja rangaistuslistojen kopiot
-			t.PenaStackTavallisetH = new ArrayList();
-			t.PenaStackTavallisetV = new ArrayList();
-			t.PenaStackAikaEiKuluH = new ArrayList();
-			t.PenaStackAikaEiKuluV = new ArrayList();
-			t.PenaStackVastaKatkollaH = new ArrayList();
-			t.PenaStackVastaKatkollaV = new ArrayList();
-			t.PenaStackOdottaaKatkoaH = new ArrayList();
-			t.PenaStackOdottaaKatkoaV = new ArrayList();
-			t.PenaStackRetMinorViisiH = new ArrayList();
-			t.PenaStackRetMinorViisiV = new ArrayList();
-			t.PenaBoxItemsH = new ArrayList();
-			t.PenaBoxItemsV = new ArrayList();
-			t.PenaAjatItemsH = new ArrayList();
-			t.PenaAjatItemsV = new ArrayList();
-
-			// Pelaajat: kentälliset tyhjinä, maalivahteina aloittavat
 			t.PelaajatH = new ArrayList(KokoonpanoH.Pelaajat);
 			t.PelaajatV = new ArrayList(KokoonpanoV.Pelaajat);
 			t.MaalivahditH = Maalivahdit(KokoonpanoH);
 			t.MaalivahditV = Maalivahdit(KokoonpanoV);
-			t.LWH = new Player();
-			t.CH = new Player();
-			t.RWH = new Player();
-			t.LDH = new Player();
-			t.RDH = new Player();
-			t.SixthH = new Player();
-			t.LWV = new Player();
-			t.CV = new Player();
-			t.RWV = new Player();
-			t.LDV = new Player();
-			t.RDV = new Player();
-			t.SixthV = new Player();
-			t.Kiekollinen = new Player();
 			t.GH = KokoonpanoH.AloittavaMaalivahti;
 			t.GV = KokoonpanoV.AloittavaMaalivahti;
 			t.GH.Tilasto.Kentalla = true;
@@ -172,18 +114,12 @@ namespace Peli
 			t.KokoonpanotV = Tiedostofunktiot.KokoonpanotToTallennuskokoonpanot(KokoonpanoV);
 
 			// Ottelun tilasto. Joukkueiden tilastot viittaavat pelaajien omiin tilasto-olioihin.
-			t.Tilasto = new PelinTilasto();
 			t.Tilasto.Kausi = vuosi;
 			t.Tilasto.Kierros = kierros;
 			t.Tilasto.Osaottelu = osaottelu;
 			t.Tilasto.Pelintyyppi = tyyppi;
 			t.Tilasto.Kotijoukkue = jL;
 			t.Tilasto.Vierasjoukkue = jV;
-			t.Tilasto.Maalit = new ArrayList();
-			t.Tilasto.Penat = new ArrayList();
-			t.Tilasto.Loukkaantuneet = new ArrayList();
-			t.Tilasto.JoukkueenPeliTilastoH = new JoukkueenPeliTilasto();
-			t.Tilasto.JoukkueenPeliTilastoV = new JoukkueenPeliTilasto();
 			OttelunTilastot(t.Tilasto.JoukkueenPeliTilastoH, t.PelaajatH, KokoonpanoH, jL, jV, true, kierros, osaottelu);
 			OttelunTilastot(t.Tilasto.JoukkueenPeliTilastoV, t.PelaajatV, KokoonpanoV, jV, jL, false, kierros, osaottelu);
 			return t;
@@ -653,14 +589,19 @@ namespace Peli
 		}
 
 		/// <summary>
-		/// Kuudes kenttäpelaaja: kentällisikkunan valinta, muuten ensimmäinen vaihdossa oleva terve
-		/// ja rangaistukseton hyökkääjä (tai muu pelaaja).
+		/// Kuudes kenttäpelaaja: kentällisikkunan valinta tai kokoonpanon kuudes pelaaja, muuten
+		/// ensimmäinen vaihdossa oleva terve ja rangaistukseton hyökkääjä (tai muu pelaaja).
 		/// </summary>
 		private Player KuudesPelaaja(bool koti)
 		{
 			Kentalliset k = koti ? KentallisetH : KentallisetV;
-			if (OnPelaaja(k.Sixth) && VoiTullaKentalle(k.Sixth, koti))
-				return k.Sixth;
+			Kokoonpanot koksu = koti ? KokoonpanoH : KokoonpanoV;
+			Player[] valitut = { k.Sixth, koksu.KuudesPelaaja1, koksu.KuudesPelaaja2, koksu.KuudesPelaaja3 };
+			for (int i = 0; i < valitut.Length; i++)
+			{
+				if (OnPelaaja(valitut[i]) && VoiTullaKentalle(valitut[i], koti))
+					return valitut[i];
+			}
 			ArrayList pelaajat = koti ? T.PelaajatH : T.PelaajatV;
 			Player muu = null;
 			for (int i = 0; i < pelaajat.Count; i++)

@@ -68,7 +68,7 @@ namespace Peli
 			this.splitContainer1.Panel1.Controls.Add(this.NappiHTML);
 			this.splitContainer1.Panel1.Controls.Add(this.NappiHTML2);
 			this.splitContainer1.Panel2.Controls.Add(this.Ruutu);
-			this.splitContainer1.Size = new System.Drawing.Size(1200, 760);
+			this.splitContainer1.Size = new System.Drawing.Size(1100, 680);
 			this.splitContainer1.SplitterDistance = 80;
 			this.splitContainer1.TabIndex = 0;
 			// 
@@ -283,7 +283,7 @@ namespace Peli
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(1200, 760);
+			this.ClientSize = new System.Drawing.Size(1100, 680);
 			this.Controls.Add(this.splitContainer1);
 			this.Name = "Tilastoikkuna";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -3,7 +3,8 @@ using System;
 namespace Yleisfunktiot
 {
 	// The files use several spellings for one meaning; those are aliases (same value).
-	// Inside each value the names are ordered so that ToString() shows the intended one.
+	// Enum.ToString() picks one alias by a binary search over the sorted names, so the order of
+	// Paikka and Taktiikka below is chosen to show LW C RW LD RD Sixth Goalie and the menu names.
 
 	/// <summary>Pelipaikka kentällä.</summary>
 	[Serializable]
