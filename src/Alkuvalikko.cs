@@ -104,7 +104,7 @@ namespace Peli
 					Kokoonpanot kVierasKoksu = new Kokoonpanot();
 					bool kKotiOK = true;
 					int tk = -1;
-					if (File.Exists(sHomeKokoonpano + ".bin"))
+					if (File.Exists(".\\" + sHomeKokoonpano + ".bin"))
 					{
 						BinaryFormatter bFormatter = new BinaryFormatter();
 						Stream sKotiKoksu = new FileStream(sHomeKokoonpano + ".bin", FileMode.Open,
@@ -241,7 +241,7 @@ namespace Peli
 						sVierasKoksu = "Kokoonpanot\\Playoffs_" + uj.OttelunTiedot.VierasJoukkue.Lyhytnimi;
 					}
 					bool kVierasOk = true;
-					if (File.Exists(sVierasKoksu + ".bin"))
+					if (File.Exists(".\\" + sVierasKoksu + ".bin"))
 					{
 						BinaryFormatter bFormatter = new BinaryFormatter();
 						Stream sVierasStream = new FileStream(sVierasKoksu + ".bin", FileMode.Open,

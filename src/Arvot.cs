@@ -240,7 +240,7 @@ namespace Peli
                 // Rows are sorted by name, so a row index does not match a Pelaajat index, and the
                 // player is found by the name in column 0. With duplicate names the last match
                 // wins.
-                int Rowindeksi = Ruutu_Pelaajat.SelectedCells[0].RowIndex;
+                int Rowindeksi = e.RowIndex;
                 string PelajNimi = Ruutu_Pelaajat.Rows[Rowindeksi].Cells[0].Value.ToString();
                 Player PelajViewille = new Player();
                 bool Loyty = false;
@@ -269,7 +269,7 @@ namespace Peli
             if (Ruutu_Moket.SelectedCells.Count > 0 && e.RowIndex > -1)
             {
                 // Same name lookup as for skaters, since the goalie rows are sorted too.
-                int Rowindeksi = Ruutu_Moket.SelectedCells[0].RowIndex;
+                int Rowindeksi = e.RowIndex;
                 string MokeNimi = Ruutu_Moket.Rows[Rowindeksi].Cells[0].Value.ToString();
                 Goalie MokkiViewille = new Goalie();
                 bool Loyty = false;

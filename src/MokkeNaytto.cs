@@ -125,9 +125,8 @@ namespace Peli
 
         private void OK_nappi_Click(object sender, System.EventArgs e)
         {
-            // Disposing the form destroys its window, which closes the dialog. The instance cannot
-            // be shown again.
-            this.Dispose();
+            // Close ends the dialog; under Mono, Dispose would leave the calling window disabled.
+            this.Close();
         }
 
         protected override void Dispose(bool disposing)

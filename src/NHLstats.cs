@@ -65,7 +65,7 @@ namespace Peli
         /// </summary>
         private void Ruudukko3_Sorted(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow dgvr in Ruudukko3.Rows)
+            foreach (DataGridViewRow dgvr in new ArrayList(Ruudukko3.Rows))
             {
                 if (dgvr.Tag == "FilterRow")
                 {
@@ -77,7 +77,7 @@ namespace Peli
 
         private void Ruudukko2_Sorted(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow dgvr in Ruudukko2.Rows)
+            foreach (DataGridViewRow dgvr in new ArrayList(Ruudukko2.Rows))
             {
                 if (dgvr.Tag == "FilterRow")
                 {
@@ -89,7 +89,7 @@ namespace Peli
 
         private void Ruudukko_Sorted(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow dgvr in Ruudukko.Rows)
+            foreach (DataGridViewRow dgvr in new ArrayList(Ruudukko.Rows))
             {
                 if (dgvr.Tag == "FilterRow")
                 {
@@ -727,6 +727,8 @@ namespace Peli
         private void button1_Click(object sender, EventArgs e)
         {
             ArrayList ahfpelaajat = Tiedostofunktiot.AHFPelaajat();
+            // The site's address: setting NHLTilastoSivusto in Peli.exe.config (stubs/nhlsite is a local stand-in).
+            string sivusto = System.Configuration.ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location).AppSettings.Settings["NHLTilastoSivusto"]?.Value ?? "https://www.hockey-reference.com/leagues/";
 
             // This sets the protocol for the whole process, not only for these two downloads.
             System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -736,7 +738,7 @@ namespace Peli
             button1.Hide();
 
             ArrayList NHLdata = new ArrayList();
-            Byte[] pageData = sivu.DownloadData((System.Configuration.ConfigurationManager.AppSettings["NHLTilastoSivusto"] ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_skaters.html");
+            Byte[] pageData = sivu.DownloadData(sivusto + "NHL_" + KausiVuosi.Vuosi2S() + "_skaters.html");
             string content = Encoding.UTF8.GetString(pageData);
             string position = "";
             string GP = "";
@@ -1060,7 +1062,7 @@ namespace Peli
             // saved at this point.
             ahfpelaajat = Tiedostofunktiot.AHFMoket();
             WebClient sivu2 = new WebClient();
-            pageData = sivu2.DownloadData((System.Configuration.ConfigurationManager.AppSettings["NHLTilastoSivusto"] ?? "https://www.hockey-reference.com/leagues/") + "NHL_" + KausiVuosi.Vuosi2S() + "_goalies.html");
+            pageData = sivu2.DownloadData(sivusto + "NHL_" + KausiVuosi.Vuosi2S() + "_goalies.html");
             NHLdata = new ArrayList();
             content = Encoding.UTF8.GetString(pageData);
             position = "";

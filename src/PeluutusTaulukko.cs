@@ -105,6 +105,8 @@ namespace Peli
             this.Joukkuelista.SelectedValueChanged += new System.EventHandler(this.Joukkuelista_SelectedValueChanged);
             this.Ruutu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Ruutu_KeyDown);
             this.Ruutu.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Ruutu_CellClick);
+            // Mono raises CellClick only for cells, so header clicks are passed on from here.
+            this.Ruutu.MouseClick += delegate (object s, MouseEventArgs m) { DataGridView.HitTestInfo h = this.Ruutu.HitTest(m.X, m.Y); if (h.RowIndex == -1 || h.ColumnIndex == -1) this.Ruutu_CellClick(s, new DataGridViewCellEventArgs(h.ColumnIndex, h.RowIndex)); };
             this.Ruutu.RowHeightChanged += new System.Windows.Forms.DataGridViewRowEventHandler(this.Ruutu_RowHeightChanged);
             this.Ruutu.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Ruutu_CellValueChanged);
             this.SarakeLeveysVal.ValueChanged += new System.EventHandler(this.SarakeLeveysVal_ValueChanged);
@@ -680,7 +682,7 @@ namespace Peli
                 // The path is relative to the current directory. When no file exists, the grid
                 // keeps what LyoPelaajat built, but the headers are still recoloured.
                 string PeluutusTaulukkoHakemisto = "Peluutustaulukot\\" + "Peluutustaulukko_" + ((Joukkue)this.Joukkuelista.SelectedItem).Lyhytnimi;
-                if (File.Exists(PeluutusTaulukkoHakemisto + ".bin"))
+                if (File.Exists(".\\" + PeluutusTaulukkoHakemisto + ".bin"))
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
                     Stream stream = new FileStream(PeluutusTaulukkoHakemisto + ".bin", FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -862,6 +864,10 @@ namespace Peli
                 DataGridViewCell Solu = this.Ruutu.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 if (Solu.Value != null)
                 {
+                    // Editing is switched off while this cell is normalised and the other goalie
+                    // cells are cleared, so those writes do not re-enter this handler.
+                    MuokkausMoodi = false;
+
                     // Any typed value other than "" or "0" becomes the mark 1, and those two
                     // become an empty cell. The grid only ever holds null or 1.
                     if (Solu.Value.ToString() == "" || Solu.Value.ToString() == "0")
@@ -872,10 +878,6 @@ namespace Peli
                     {
                         Solu.Value = 1;
                     }
-
-                    // Editing is switched off while the other goalie cells are cleared, so those
-                    // writes do not re-enter this handler.
-                    MuokkausMoodi = false;
 
                     // Marking a goalie clears every other goalie in the same game column, so
                     // editing leaves at most one goalie per game.

@@ -95,6 +95,8 @@ namespace Peli
 			Joukkuelista.SelectedValueChanged += Joukkuelista_SelectedValueChanged;
 			Ruutu.KeyDown += Ruutu_KeyDown;
 			Ruutu.CellClick += Ruutu_CellClick;
+			// Mono raises CellClick only for cells, so header clicks are passed on from here.
+			Ruutu.MouseClick += delegate (object s, MouseEventArgs m) { DataGridView.HitTestInfo h = Ruutu.HitTest(m.X, m.Y); if (h.RowIndex == -1 || h.ColumnIndex == -1) Ruutu_CellClick(s, new DataGridViewCellEventArgs(h.ColumnIndex, h.RowIndex)); };
 			Ruutu.RowHeightChanged += Ruutu_RowHeightChanged;
 			Ruutu.CellValueChanged += Ruutu_CellValueChanged;
 			SarakeLeveysVal.ValueChanged += SarakeLeveysVal_ValueChanged;
@@ -663,7 +665,7 @@ namespace Peli
 				// directory, not the executable folder used by the constructor.
 				string Tied = "Peluutustaulukot\\Playoffs_" + ((Joukkue)Joukkuelista.SelectedItem).Lyhytnimi;
 				// Varsinainen load
-				if (File.Exists(Tied + ".bin"))
+				if (File.Exists(".\\" + Tied + ".bin"))
 				{
 					IFormatter F = new BinaryFormatter();
 					Stream S = new FileStream(Tied + ".bin", FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -810,13 +812,13 @@ namespace Peli
 				DataGridViewCell C = Ruutu.Rows[e.RowIndex].Cells[e.ColumnIndex];
 				if (C.Value != null)
 				{
+					// MuokkausMoodi is turned off while this and other cells are rewritten, so
+					// those writes do not re-enter this handler.
+					MuokkausMoodi = false;
 					// Any entered text other than empty or "0" is stored as 1, so game cells only
 					// ever hold 1 or null.
 					if (C.Value.ToString() == "" || C.Value.ToString() == "0") C.Value = null;
 					else C.Value = 1;
-					// MuokkausMoodi is turned off while other cells are rewritten, so those writes
-					// do not re-enter this handler.
-					MuokkausMoodi = false;
 					if (e.RowIndex > RiviF + 1 && e.RowIndex < RiviG && C.Value != null)
 					{
 						// Only one goalie may be marked per game. Every goalie cell in the column

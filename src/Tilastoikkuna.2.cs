@@ -165,6 +165,8 @@ namespace Peli
 
             catch (FileNotFoundException)
             {
+                this.Tilasto = new KausiTilasto();
+                this.Tilasto.Vuosi = i;
                 
                 //Luo pelaajan tilastot
 

@@ -338,10 +338,10 @@ namespace Peli
 				{
 					// PlayOff-haarakkotaulukko
 					int suurinKierros = 0;
-					// This starts as an upper bound and drops to the smallest round number found.
-					// Rounds must lie in 0..9, because pelejaKierroksella has ten slots and any
-					// other round number makes the increment below throw.
-					int kierrosOdotettu = 10;
+					// The bracket starts from round 0 (the first round), so with no matches there is
+					// one empty round. Rounds must lie in 0..9, because pelejaKierroksella has ten
+					// slots and any other round number makes the increment below throw.
+					int kierrosOdotettu = 0;
 					int suurinKierrosJoukkueella = 0;
 					int osaottelunTunnusNumero;
 					
@@ -444,7 +444,7 @@ namespace Peli
 					{
 						// PlayOff:ssa on pakko olla erikseen
 						int suurinOsaottelu = 0;
-						int pienimOsaottelu = 10;
+						int pienimOsaottelu = 1;
 
 						for (osaottelunTunnusNumero = 0; osaottelunTunnusNumero < Tilasto.TilastoPlayOff.OtteluTilastot.Count; osaottelunTunnusNumero++)
 						{
@@ -1458,7 +1458,7 @@ namespace Peli
 			{
 				// The sort column differs per mode: 7 is PCT, 14 is DIF and 13 is Gdif/GP.
 				// Changing a column layout means changing this index too.
-				Ruutu.Sort(Ruutu.Columns[7], System.ComponentModel.ListSortDirection.Descending);
+				Ruutu.Sort(new TableLibrary.SarakeVertailu(7, System.ComponentModel.ListSortDirection.Descending));
 				for (jalkikenttia = 0; jalkikenttia < Ruutu.RowCount; jalkikenttia++)
 				{
 					Ruutu.Rows[jalkikenttia].Visible = true;

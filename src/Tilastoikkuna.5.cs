@@ -714,31 +714,26 @@ namespace Peli
                         DataView view = Taulukko.DefaultView;
                         view.Sort = "P DESC";
                         Taulukko = view.ToTable();
-                        // One is subtracted because PelTaulukkoAlku counts from 1 while DataTable
-                        // rows count from 0. ItemArray copies the row's TilastoOlio cells into
-                        // Ruutu as they are.
-                        Ruutu.Rows.Add(Taulukko.Rows[PelTaulukkoAlku + k - 1].ItemArray);
+                        // The page itself is copied into Ruutu by LyoPelaajaOtsikot, which runs
+                        // next and first gives Ruutu this view's columns.
                     }
                     else if (Menu_Erikois.SelectedIndex == 1)
                     {
                         DataView view = TaulukkoErikois.DefaultView;
                         view.Sort = "PPP DESC";
                         TaulukkoErikois = view.ToTable();
-                        Ruutu.Rows.Add(TaulukkoErikois.Rows[PelTaulukkoAlku + k - 1].ItemArray);
                     }
                     else if (Menu_Erikois.SelectedIndex == 2)
                     {
                         DataView view = TaulukkoMaalit.DefaultView;
                         view.Sort = "G DESC";
                         TaulukkoMaalit = view.ToTable();
-                        Ruutu.Rows.Add(TaulukkoMaalit.Rows[PelTaulukkoAlku + k - 1].ItemArray);
                     }
                     else
                     {
                         DataView view = TaulukkoPelit.DefaultView;
                         view.Sort = "Player name ASC";
                         TaulukkoPelit = view.ToTable();
-                        Ruutu.Rows.Add(TaulukkoPelit.Rows[PelTaulukkoAlku + k - 1].ItemArray);
                     }
                 }
             }

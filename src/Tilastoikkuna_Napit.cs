@@ -24,9 +24,23 @@ namespace Peli
 				AvaaTiedosto.Multiselect = true;
 				if (AvaaTiedosto.ShowDialog() == DialogResult.OK)
 				{
-					for (int i = 0; i < AvaaTiedosto.FileNames.Length; i++)
+					LiitaTilastot(AvaaTiedosto.FileNames);
+				}
+			}
+			Menu_JoukkueetTaiPelaajat.SelectedIndex = 2;
+			Menu_JoukkueetTaiPelaajat.SelectedIndex = 0;
+		}
+
+		/// <summary>
+		/// Imports the .Tilasto files picked in Nappi_LiitaTilasto_Click's dialog into the open season.
+		/// </summary>
+		private void LiitaTilastot(string[] Tiedostonimet)
+		{
+			{
+				{
+					for (int i = 0; i < Tiedostonimet.Length; i++)
 					{
-						string Tilastotiedosto = AvaaTiedosto.FileNames[i];
+						string Tilastotiedosto = Tiedostonimet[i];
 						IFormatter VarastotiedostoFormatter = new BinaryFormatter();
 						TallennusTiedosto LadattuTallennusTiedosto = new TallennusTiedosto();
 						Stream LadattavaPelaajaStream = new FileStream(Tilastotiedosto, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -603,8 +617,6 @@ namespace Peli
 					}
 				}
 			}
-			Menu_JoukkueetTaiPelaajat.SelectedIndex = 2;
-			Menu_JoukkueetTaiPelaajat.SelectedIndex = 0;
 		}
 	}
 }

@@ -41,19 +41,6 @@ namespace PelaajienSiirto
 			TaytaLista();
 		}
 
-		private static string Lyhenne(Joukkue J)
-		{
-			return J == null ? null : J.Lyhytnimi;
-		}
-
-		private static bool SamaJoukkue(Joukkue A, Joukkue B)
-		{
-			string a = Lyhenne(A);
-			string b = Lyhenne(B);
-			if (string.IsNullOrEmpty(a) && string.IsNullOrEmpty(b)) return true;
-			return a == b;
-		}
-
 		private void TaytaLista()
 		{
 			Pelaajalista.Items.Clear();
@@ -62,7 +49,7 @@ namespace PelaajienSiirto
 			if (J == null) return;
 			foreach (Player P in Pelaajat)
 			{
-				if (SamaJoukkue(P.NykyinenJoukkue, J))
+				if (P.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
 				{
 					ListanOliot.Add(P);
 					Pelaajalista.Items.Add(P.Name() + "  (" + P.Pelipaikka + ")");
@@ -70,7 +57,7 @@ namespace PelaajienSiirto
 			}
 			foreach (Goalie G in Maalivahdit)
 			{
-				if (SamaJoukkue(G.NykyinenJoukkue, J))
+				if (G.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
 				{
 					ListanOliot.Add(G);
 					Pelaajalista.Items.Add(G.Name() + "  (G)");

@@ -47,7 +47,7 @@ namespace Yleisfunktiot
 				teksti = "Aloitus " + ruutu + " -> Uusi aloitus";
 				return;
 			}
-			paikka = KoodiMuunnokset.Sovita(KoodiMuunnokset.PaikkaKoodista(osat.Length > 1 ? osat[1] : "C"), koti ? plkmH : plkmV, false);
+			paikka = KoodiMuunnokset.Sovita(Player.PaikkaKoodista(osat.Length > 1 ? osat[1] : "C"), koti ? plkmH : plkmV, false);
 			teksti = "Aloitus " + ruutu + " -> " + (koti ? "Koti" : "Vieras") + " voittaa, kiekko " + paikka + ":lle";
 		}
 

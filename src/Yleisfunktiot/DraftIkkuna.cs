@@ -34,28 +34,19 @@ namespace Yleisfunktiot
 			TaytaLista();
 		}
 
-		private static bool Vapaa(Joukkue Omistaja)
-		{
-			return Omistaja == null || string.IsNullOrEmpty(Omistaja.Lyhytnimi) || Omistaja.Lyhytnimi == new Joukkue().Lyhytnimi;
-		}
-
 		private void TaytaLista()
 		{
 			Vapaat.Items.Clear();
 			ListanOliot.Clear();
-			ArrayList P = new ArrayList();
-			foreach (AHFpelaaja A in AHFPelaajat) if (Vapaa(A.Omistaja)) P.Add(A);
-			P.Sort();
-			foreach (AHFpelaaja A in P)
+			foreach (AHFpelaaja A in AHFPelaajat)
 			{
+				if (A.Omistaja.Lyhytnimi != Joukkue.EIJ) continue;
 				ListanOliot.Add(A);
 				Vapaat.Items.Add(A.Name());
 			}
-			ArrayList M = new ArrayList();
-			foreach (AHFmokke A in AHFMoket) if (Vapaa(A.Omistaja)) M.Add(A);
-			M.Sort();
-			foreach (AHFmokke A in M)
+			foreach (AHFmokke A in AHFMoket)
 			{
+				if (A.Omistaja.Lyhytnimi != Joukkue.EIJ) continue;
 				ListanOliot.Add(A);
 				Vapaat.Items.Add(A.Name() + "  (G)");
 			}

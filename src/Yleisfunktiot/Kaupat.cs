@@ -44,7 +44,7 @@ namespace Yleisfunktiot
 			if (J == null) return;
 			foreach (Player P in Pelaajat)
 			{
-				if (P.NykyinenJoukkue != null && P.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
+				if (P.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
 				{
 					Oliot.Add(P);
 					Lista.Items.Add(P.Name() + "  (" + P.Pelipaikka + ")");
@@ -52,7 +52,7 @@ namespace Yleisfunktiot
 			}
 			foreach (Goalie G in Maalivahdit)
 			{
-				if (G.NykyinenJoukkue != null && G.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
+				if (G.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
 				{
 					Oliot.Add(G);
 					Lista.Items.Add(G.Name() + "  (G)");
@@ -81,16 +81,6 @@ namespace Yleisfunktiot
 		{
 			Joukkue A = JoukkueA.SelectedItem as Joukkue;
 			Joukkue B = JoukkueB.SelectedItem as Joukkue;
-			if (A == null || B == null || A.Lyhytnimi == B.Lyhytnimi)
-			{
-				MessageBox.Show("Valitse kaksi eri joukkuetta.", "Kauppa");
-				return;
-			}
-			if (ListaA.CheckedIndices.Count == 0 || ListaB.CheckedIndices.Count == 0)
-			{
-				MessageBox.Show("Valitse kummaltakin joukkueelta ainakin yksi pelaaja.", "Kauppa");
-				return;
-			}
 			foreach (int i in ListaA.CheckedIndices) Siirra(OliotA[i], B);
 			foreach (int i in ListaB.CheckedIndices) Siirra(OliotB[i], A);
 			global::PelaajienSiirto.PelaajienSiirto.Tallenna("Pelaajat.xml", Pelaajat, typeof(Player));

@@ -40,9 +40,7 @@ namespace Yleisfunktiot
 				teksti += ", kolmas paluukiekko pysäytetään";
 			}
 
-			tarkennuspaikka = Paikka.Goalie;
-			if (pun >= 1 && pun <= 5 && g.RBND != null && pun <= g.RBND.Length)
-				tarkennuspaikka = KoodiMuunnokset.PaikkaKoodista(g.RBND[pun - 1]);
+			tarkennuspaikka = g.Rebound(pun);
 			if (lopputulos == Maalivahtikooditulos.EndPath_1 || lopputulos == Maalivahtikooditulos.FreezenSlot_1)
 			{
 				if (tarkennuspaikka == Paikka.Goalie) tarkennuspaikka = g.Roll(pun);

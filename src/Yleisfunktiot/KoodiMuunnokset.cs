@@ -71,22 +71,6 @@ namespace Yleisfunktiot
 			return ensimmainen ? ruutu.Substring(0, kauttaviiva) : ruutu.Substring(kauttaviiva + 1);
 		}
 
-		/// <summary>Paikkakoodi "LW", "C", "RW", "LD", "RD", "6th", "G" Paikaksi (muu on C).</summary>
-		public static Paikka PaikkaKoodista(string koodi)
-		{
-			switch ((koodi ?? "").Trim().ToUpperInvariant())
-			{
-				case "LW": return Paikka.Left;
-				case "RW": return Paikka.Right;
-				case "LD": return Paikka.DefLeft;
-				case "RD": return Paikka.DefRight;
-				case "6":
-				case "6TH": return Paikka.Sixth;
-				case "G": return Paikka.Goalie;
-				default: return Paikka.C;
-			}
-		}
-
 		/// <summary>Vastapelaaja samalla puolella kenttää: LW-RW, C-C, LD-RD, kuudes-C.</summary>
 		public static Paikka Vastapaikka(Paikka p)
 		{

@@ -95,7 +95,7 @@ namespace Yleisfunktiot
 
 		private void OK_nappi_Click(object sender, System.EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 
 		protected override void Dispose(bool disposing)

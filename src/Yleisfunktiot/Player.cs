@@ -6,7 +6,8 @@ namespace Yleisfunktiot
 	/// A skater and his card. Stored by XmlSerializer (Pelaajat.xml) and, inside
 	/// TallennusTiedosto, by BinaryFormatter.
 	/// Card encoding:
-	///  Kortti  11 rows (white sum 2..12) of 6 three-character cells (blue 1..6), "XXX XXX ...".
+	///  Kortti  11 rows (white sum 2..12) of 6 three-character cells (blue 1..6), each followed by a space:
+	///          24 characters, so the match window highlights a cell at (blue-1)*4 + 25*(sum-2).
 	///  OE      11 rows of two characters: penalty code for an odd / even blue die.
 	///  PassMat 8 position codes: red 1..5, red 6, pp, pk (see Syotto).
 	///  Position codes: LW C RW LD RD 6th G.
@@ -203,21 +204,12 @@ namespace Yleisfunktiot
 		}
 
 		/// <summary>
-		/// A dice code "blue-sum" or "blue-sum-red" to int[3]; an empty or unreadable code is
-		/// {0,0,0} (never).
+		/// A dice code "blue-sum", "blue-sum-red" or "blue-sum(red)" to int[3]; an empty code is
+		/// {0,0,0} (never). Read as every rule class reads codes (KoodiMuunnokset.Koodi).
 		/// </summary>
 		public static int[] KoodiNum(string koodi)
 		{
-			int[] tulos = new int[3];
-			if (String.IsNullOrEmpty(koodi)) return tulos;
-			string[] osat = koodi.Trim().Split('-');
-			for (int i = 0; i < osat.Length && i < 3; i++)
-			{
-				int arvo;
-				if (!Int32.TryParse(osat[i].Trim(), out arvo)) return new int[3];
-				tulos[i] = arvo;
-			}
-			return tulos;
+			return KoodiMuunnokset.Koodi(koodi);
 		}
 	}
 }
