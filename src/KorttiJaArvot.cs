@@ -76,9 +76,8 @@ namespace Peli
         //********************************************************************************************
         private void Lopeta_Click(object sender, EventArgs e)
         {
-            // Disposing closes the window and frees its controls, so this instance cannot be shown
-            // again.
-            this.Dispose();
+            // Close rather than Dispose: under Mono a disposed modal window leaves its owner disabled.
+            this.Close();
         }
         //********************************************************************************************
         private void Korttimuutos(Yleisfunktiot.Goalie Maalivahti)

@@ -7,6 +7,9 @@ using System.Windows.Forms;
 using Xunit;
 using Yleisfunktiot;
 
+// Several test classes change the process-wide working directory, so classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Peli.Tests
 {
 	/// <summary>
