@@ -12,6 +12,7 @@ using System.Xml.Linq;
 using Peli;
 using Xunit;
 using Yleisfunktiot;
+using static Peli.Tests.Heijastus;
 
 namespace Peli.Tests
 {
@@ -24,15 +25,6 @@ namespace Peli.Tests
 			return Path.Combine(Path.GetDirectoryName(tama), "..", "stubs", "nhlsite");
 		}
 
-		static object Kentta(object olio, string nimi)
-		{
-			return olio.GetType().GetField(nimi, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(olio);
-		}
-
-		static void Kutsu(object olio, string nimi)
-		{
-			olio.GetType().GetMethod(nimi, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(olio, new object[] { null, EventArgs.Empty });
-		}
 
 		static List<Dictionary<string, string>> Csv(string tiedosto)
 		{

@@ -6,6 +6,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 using Yleisfunktiot;
+using static Peli.Tests.Heijastus;
 
 // Several test classes change the process-wide working directory, so classes run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -56,15 +57,6 @@ namespace Peli.Tests
 			luodut.Add(f);
 		}
 
-		private static object Kentta(object o, string nimi)
-		{
-			return o.GetType().GetField(nimi, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		private static void Kutsu(object o, string nimi)
-		{
-			o.GetType().GetMethod(nimi, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-		}
 
 		/// <summary>Picks the team as the user does; the team-change handler builds the grid and loads a saved plan.</summary>
 		private static DataGridView ValitseJoukkue(Form f, string lyhytnimi)

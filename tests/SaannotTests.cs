@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Yleisfunktiot;
+using static Peli.Tests.Heijastus;
 
 namespace Peli.Tests
 {
@@ -19,10 +20,6 @@ namespace Peli.Tests
 			public override int Next(int a, int b) { return Jono.Count > 0 ? Jono.Dequeue() : base.Next(a, b); }
 		}
 
-		static object Kentta(object o, string nimi)
-		{
-			return o.GetType().GetField(nimi, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-		}
 
 		static Kokoonpanot Koksu(string joukkue)
 		{

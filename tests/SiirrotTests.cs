@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
 using Yleisfunktiot;
+using static Peli.Tests.Heijastus;
 
 namespace Peli.Tests
 {
@@ -41,12 +42,7 @@ namespace Peli.Tests
 
 		private static T Osa<T>(Form f, string nimi)
 		{
-			return (T)f.GetType().GetField(nimi, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-		}
-
-		private static void Klikkaa(Form f, string nimi)
-		{
-			f.GetType().GetMethod(nimi, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+			return (T)Kentta(f, nimi);
 		}
 
 		private static string Joukkueessa(ArrayList lista, string id)
@@ -71,7 +67,7 @@ namespace Peli.Tests
 				Osa<ComboBox>(f, "Joukkue_Mista").SelectedIndex = 0;
 				Osa<ListBox>(f, "Pelaajalista").SelectedIndex = rivi;
 				Osa<ComboBox>(f, "Joukkue_Minne").SelectedIndex = 1;
-				Klikkaa(f, "Nappi_Siirra_Click");
+				Kutsu(f, "Nappi_Siirra_Click");
 				Assert.Equal(2, Osa<ListBox>(f, "Pelaajalista").Items.Count);
 			}
 			ArrayList muutettu = maalivahti ? Tiedostofunktiot.Maalivahdit() : Tiedostofunktiot.Pelaajat();
@@ -88,7 +84,7 @@ namespace Peli.Tests
 				Osa<ComboBox>(f, "JoukkueB").SelectedIndex = 1;   // LAK: Ellis, Strand, Irwin (G)
 				Osa<CheckedListBox>(f, "ListaA").SetItemChecked(0, true);
 				Osa<CheckedListBox>(f, "ListaB").SetItemChecked(2, true);
-				Klikkaa(f, "Nappi_Kauppa_Click");
+				Kutsu(f, "Nappi_Kauppa_Click");
 			}
 			ArrayList pelaajat = Tiedostofunktiot.Pelaajat();
 			ArrayList mokit = Tiedostofunktiot.Maalivahdit();
@@ -114,7 +110,7 @@ namespace Peli.Tests
 				Assert.Equal(1, vapaat.Items.Count);
 				vapaat.SelectedIndex = 0;
 				Osa<ComboBox>(f, "Joukkuelista").SelectedIndex = 2;
-				Klikkaa(f, "Nappi_Varaa_Click");
+				Kutsu(f, "Nappi_Varaa_Click");
 				Assert.Equal(0, vapaat.Items.Count);
 			}
 			ahf = Tiedostofunktiot.AHFPelaajat();
@@ -129,7 +125,7 @@ namespace Peli.Tests
 				DataGridView ruutu = Osa<DataGridView>(f, "Ruutu");
 				Assert.Equal(Joukkue.JOUKKUEITA, ruutu.Rows.Count);
 				ruutu.Rows[11].Cells[1].Value = "Matti Virtanen";
-				Klikkaa(f, "Nappi_Tallenna_Click");
+				Kutsu(f, "Nappi_Tallenna_Click");
 			}
 			AHFmanagerit.Manageri[] tallennettu;
 			using (StreamReader r = new StreamReader(Path.Combine(Kansio, "Managerit.xml")))
