@@ -17,7 +17,8 @@ namespace Peli
                 T.OffZoneH = false;
                 T.OffZoneV = false;
                 BenchTarkistus();
-                Pause.PerformClick();
+                if (T.Pausentila == Yleisfunktiot.PausenTila.Hompantamassa)
+                    Pause.PerformClick();
                 TilaOnAloitus();
                 SaaEdetaAutomaattisesti = false;
                 // Forces a stoppage so that both teams change lines after the break.

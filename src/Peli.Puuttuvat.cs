@@ -30,6 +30,8 @@ namespace Peli
 			KentallisetH.TaktiikkaMenu.SelectedIndex = 0;
 			KentallisetV.TaktiikkaMenu.SelectedIndex = 0;
 			EraBox.Text = T.Era.ToString();
+			T.PelinNopeus = (int)PelinNopeus.Value;
+			T.IkkunanViive = (int)IkkunanViive.Value;
 			GMkooditext = Koodi(T.GMkoodi);
 			Directory.CreateDirectory(Path.GetDirectoryName(Tiedostonimi));
 			// Ensimmäinen aloitus: kentällisvaihdot sallittu ennen ensimmäistä heittoa.
@@ -61,6 +63,8 @@ namespace Peli
 			KetjukutsuH.Enabled = aloitus;
 			KetjukutsuV.Enabled = aloitus;
 			KetjuNappiVarit();
+			// AlkuMaaritelmat palauttaa aikaruutujen värit taustaväriin; ajat ja värit uudelleen.
+			AjatLisaRuutuihin();
 			if (!aloitus)
 				NaytaKiekollinen();
 			GMkooditext = Koodi(T.GMkoodi);
@@ -358,8 +362,10 @@ namespace Peli
 		}
 
 		/// <summary>
-		/// Kiekko siirtyy joukkueen (koti) pelaajalle paikassa p: asettaa T.Kiekollinen ja
-		/// T.KiekollisenPaikka, korostaa pelaajan valikon ja näyttää hänen korttinsa. Paikka, jota
+		/// Kiekko siirtyy joukkueen (koti) pelaajalle paikassa p: asettaa T.Kiekollinen,
+		/// T.KiekollisenPaikka ja T.KieJouKoti (viivästetyssä rangaistuksessa kiekko siirtyy
+		/// toiselle joukkueelle, Peli.10.cs:3521), korostaa pelaajan valikon ja näyttää hänen
+		/// korttinsa. Paikka, jota
 		/// nykyisellä pelaajamäärällä ei ole, siirtyy lähimpään käytössä olevaan (laitahyökkääjä
 		/// keskelle, keskushyökkääjä oikealle laidalle). Maalivahdin paikalla vain korostetaan
 		/// maalivahti.
@@ -384,6 +390,7 @@ namespace Peli
 					break;
 				}
 			}
+			T.KieJouKoti = koti;
 			T.Kiekollinen = pelaajat[i];
 			T.KiekollisenPaikka = Kiekollisenpaikat[i];
 			Korosta(Valikot(koti)[i]);
