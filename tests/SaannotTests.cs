@@ -21,7 +21,7 @@ namespace Peli.Tests
 		}
 
 
-		static Kokoonpanot Koksu(string joukkue)
+		internal static Kokoonpanot Koksu(string joukkue)
 		{
 			Kokoonpanot k = new Kokoonpanot();
 			foreach (Player p in Tiedostofunktiot.Pelaajat()) if (p.NykyinenJoukkue.Lyhytnimi == joukkue) k.Pelaajat.Add(p);
