@@ -245,12 +245,12 @@ namespace Peli
 			this.Pelaajalista2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.Pelaajalista2.Size = new System.Drawing.Size(184, 340);
 			this.Controls.Add(this.Pelaajalista2);
-			this.OKnappi.Location = new System.Drawing.Point(873, 443);
+			this.OKnappi.Location = new System.Drawing.Point(873, 482);
 			this.OKnappi.Name = "OKnappi";
 			this.OKnappi.Size = new System.Drawing.Size(110, 50);
 			this.OKnappi.Text = "OK";
 			this.Controls.Add(this.OKnappi);
-			this.Cancel.Location = new System.Drawing.Point(873, 505);
+			this.Cancel.Location = new System.Drawing.Point(873, 540);
 			this.Cancel.Name = "Cancel";
 			this.Cancel.Size = new System.Drawing.Size(110, 50);
 			this.Cancel.Text = "Peruuta";

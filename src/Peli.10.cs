@@ -40,6 +40,9 @@ namespace Peli
                 Kentallistenvaihto(false);
                 Kentallistenvaihto(true);
 
+                // As at a period end, auto-play hands back to the step button.
+                if (T.Pausentila == PausenTila.Hompantamassa)
+                    Pause.PerformClick();
                 SaaEdetaAutomaattisesti = false;
             }
             else

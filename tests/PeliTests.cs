@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Yleisfunktiot;
@@ -69,6 +70,32 @@ namespace Peli.Tests
 			finally
 			{
 				sulkija.Dispose();
+				foreach (string f in Directory.GetFiles(Path.GetDirectoryName(nimi), Path.GetFileName(nimi) + "*")) File.Delete(f);
+			}
+		}
+
+		// Auto-play meets the empty line-up of a new game: the complaint and the line-up dialogs
+		// are answered, and play hands back to the step button instead of leaving it disabled.
+		[Fact]
+		public void InvalidLineUpOnAutoPlayHandsBackToTheStepButton()
+		{
+			Peli peli = UusiPeli(97);
+			string nimi = (string)Kentta(peli, "Tiedostonimi");
+			Timer sulkija = Sulkija(peli);
+			try
+			{
+				peli.Show();
+				((TallennusTiedosto)Kentta(peli, "T")).Pausentila = PausenTila.PAUSED;
+				peli.GetType().GetField("SaaEdetaAutomaattisesti", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(peli, true);
+				((Control)Kentta(peli, "Nappi")).Enabled = false;
+				Kutsu(peli, "Nappi_Click");
+				Assert.True(((Control)Kentta(peli, "Nappi")).Enabled);
+				Assert.Equal("JATKA", ((Control)Kentta(peli, "Pause")).Text);
+			}
+			finally
+			{
+				sulkija.Dispose();
+				peli.Close();
 				foreach (string f in Directory.GetFiles(Path.GetDirectoryName(nimi), Path.GetFileName(nimi) + "*")) File.Delete(f);
 			}
 		}
