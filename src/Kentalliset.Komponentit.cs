@@ -245,12 +245,12 @@ namespace Peli
 			this.Pelaajalista2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.Pelaajalista2.Size = new System.Drawing.Size(184, 340);
 			this.Controls.Add(this.Pelaajalista2);
-			this.OKnappi.Location = new System.Drawing.Point(873, 482);
+			this.OKnappi.Location = new System.Drawing.Point(873, 443);
 			this.OKnappi.Name = "OKnappi";
 			this.OKnappi.Size = new System.Drawing.Size(110, 50);
 			this.OKnappi.Text = "OK";
 			this.Controls.Add(this.OKnappi);
-			this.Cancel.Location = new System.Drawing.Point(873, 540);
+			this.Cancel.Location = new System.Drawing.Point(873, 505);
 			this.Cancel.Name = "Cancel";
 			this.Cancel.Size = new System.Drawing.Size(110, 50);
 			this.Cancel.Text = "Peruuta";
@@ -260,8 +260,8 @@ namespace Peli
 			// 
 			this.AcceptButton = this.OKnappi;
 			this.CancelButton = this.Cancel;
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			// Not scaled: Mono scales the buttons and the player list unevenly, and the list covered OK.
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(1040, 596);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;

@@ -59,7 +59,7 @@ namespace Peli
             PV.Teksti.Text = "Valitse sijainen" + Environment.NewLine + "Rangaistuksen tyyppi:" + Environment.NewLine;
             switch (Penantyyppi)
             {
-                case Yleisfunktiot.Penaluokka.Major: PV.Teksti.Text += "2+2 min" ; break;
+                case Yleisfunktiot.Penaluokka.DoubleMinor: PV.Teksti.Text += "2+2 min" ; break;
                 case Yleisfunktiot.Penaluokka.MajorMisconduct: PV.Teksti.Text += "2+2+10 min" ; break;
                 case Yleisfunktiot.Penaluokka.Matchpena:
                 case Yleisfunktiot.Penaluokka.Poisuljettu:
@@ -75,7 +75,7 @@ namespace Peli
 				// These penalty types are not expected here, so the dialog shows a warning text
 				// instead of a duration.
 				case Yleisfunktiot.Penaluokka.EiPenaa: PV.Teksti.Text += "Ei pitäisi olla tällaista penaa."; break;
-                case Yleisfunktiot.Penaluokka.Minor:  PV.Teksti.Text += "5 min" ; break;
+                case Yleisfunktiot.Penaluokka.Major:  PV.Teksti.Text += "5 min" ; break;
                 case Yleisfunktiot.Penaluokka.MinorMajor:  PV.Teksti.Text += "5+2 min" ; break;
                 case Yleisfunktiot.Penaluokka.MinorMajorMisconduct:  PV.Teksti.Text += "5+2+10 min" ; break;
                 case Yleisfunktiot.Penaluokka.MinorMisconduct:  PV.Teksti.Text += "5+10 min" ; break;

@@ -273,12 +273,13 @@ namespace Peli
         }
 
         /// <summary>
-        /// The form is disposed right after saving, so this button also ends the match screen.
+        /// The form is closed right after saving, so this button also ends the match screen.
+        /// Close, not Dispose: under Mono a disposed modal form leaves the main menu disabled.
         /// </summary>
         private void Nappi_Tallenna_Click(object sender, EventArgs e)
         {
             Tallenna();
-            Dispose();
+            Close();
         }
 
         private void Tallenna()

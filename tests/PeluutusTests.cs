@@ -179,6 +179,26 @@ namespace Peli.Tests
 			Sulje(f);
 		}
 
+		// With no goalie marked the game's backup is the best goalie, who may be the base starter:
+		// the game's line-up dialog then takes all three goalies from the base line-up.
+		[Fact]
+		public void AGameWithNoStarterTakesItsGoaliesFromTheBaseLineup()
+		{
+			PeluutusTaulukko f = new PeluutusTaulukko();
+			DataGridView ruutu = ValitseJoukkue(f, "TOR");
+			ruutu.Rows[0].Cells[4].Value = "1";
+			Tallennuskokoonpanot koksu = (Tallennuskokoonpanot)((ArrayList)Kentta(f, "PelienKoksutTal"))[0];
+			Tallennuskokoonpanot perus = new Tallennuskokoonpanot();
+			perus.AloittavaMaalivahti = koksu.VaraMaalivahti;
+			foreach (Goalie g in Tiedostofunktiot.Maalivahdit())
+				if (g.NykyinenJoukkue.Lyhytnimi == "TOR" && g.Name() != koksu.VaraMaalivahti) perus.VaraMaalivahti = g.Name();
+			Form d = new KokoonpanojenAsetusPeluutusTaulukkoon((Joukkue)((ComboBox)Kentta(f, "Joukkuelista")).SelectedItem, koksu, perus, false, "");
+			Assert.Equal(perus.AloittavaMaalivahti, ((ComboBox)Kentta(d, "Menu_Aloittava")).SelectedItem);
+			Assert.Equal(perus.VaraMaalivahti, ((ComboBox)Kentta(d, "Menu_Vara")).SelectedItem);
+			d.Dispose();
+			Sulje(f);
+		}
+
 		[Fact]
 		public void BracketFromPlayoffsSetupGivesThePlayoffPlanItsSeriesAndAPlayoffLineup()
 		{

@@ -58,7 +58,6 @@ namespace Yleisfunktiot
 		Disqualification = 19,
 		SlashingBoth = 20,
 		// Omia arvojaan (Peli.8:n valinnat ja ulosajot)
-		Minut2 = 21,
 		MatchpenaII = 22,
 		MatchpenaIII = 23,
 		Poisuljettu = 24,
@@ -71,7 +70,7 @@ namespace Yleisfunktiot
 
 		noPEN = Ei, ei = Ei, eiMikaan = Ei, EiPenaa = Ei, b = Ei, Delay = Ei,
 		minor = Minor, firstMinor = Minor, TwoMinutes = Minor, Pieni = Minor, Kaksi = Minor,
-		Tönäisy = Minor, Benchminor = Minor,
+		Tönäisy = Minor, Benchminor = Minor, Minut2 = Minor,
 		double_minor = DoubleMinor, doubleMinor = DoubleMinor, TwoPlus2 = DoubleMinor,
 		Keskipena = DoubleMinor, KakkosTaMajorJatkuu = DoubleMinor,
 		major = Major, firstMajor = Major, FiveMinutes = Major, Kooperointi = Major,

@@ -81,9 +81,11 @@ namespace Yleisfunktiot
 				C.Items.Add("");
 				foreach (Player P in JoukkueenPelaajat) C.Items.Add(P.Name());
 			}
+			// Maalivahdit tulevat yhtenä joukkona: ilman ottelun aloittajaa kaikki kolme peruskokoonpanosta.
+			bool OmatMaalivahdit = !string.IsNullOrEmpty(koksu.AloittavaMaalivahti);
 			Valitse(Menu_Aloittava, koksu.AloittavaMaalivahti, perus.AloittavaMaalivahti);
-			Valitse(Menu_Vara, koksu.VaraMaalivahti, perus.VaraMaalivahti);
-			Valitse(Menu_Kolmas, koksu.KolmasMaalivahti, perus.KolmasMaalivahti);
+			Valitse(Menu_Vara, OmatMaalivahdit ? koksu.VaraMaalivahti : null, perus.VaraMaalivahti);
+			Valitse(Menu_Kolmas, OmatMaalivahdit ? koksu.KolmasMaalivahti : null, perus.KolmasMaalivahti);
 			Valitse(Menu_Kuudes1, koksu.KuudesPelaaja1, perus.KuudesPelaaja1);
 			Valitse(Menu_Kuudes2, koksu.KuudesPelaaja2, perus.KuudesPelaaja2);
 			Valitse(Menu_Kuudes3, koksu.KuudesPelaaja3, perus.KuudesPelaaja3);
