@@ -100,6 +100,33 @@ namespace Peli.Tests
 			}
 		}
 
+		// "Tallenna ja lopeta" saves the game and ends the match window; the menu that opened it
+		// is usable again.
+		[Fact]
+		public void SaveAndQuitEndsTheMatchAndTheMenuStaysUsable()
+		{
+			Peli peli = UusiPeli(98);
+			string nimi = (string)Kentta(peli, "Tiedostonimi");
+			Form valikko = new Form();
+			Timer lopetus = new Timer();
+			lopetus.Interval = 100;
+			lopetus.Tick += (s, e) => { lopetus.Stop(); Kutsu(peli, "Nappi_Tallenna_Click"); };
+			try
+			{
+				valikko.Show();
+				lopetus.Start();
+				peli.ShowDialog(valikko);
+				Assert.True(File.Exists(nimi + "Tallennustiedosto.bin"));
+				Assert.True(valikko.Enabled);
+			}
+			finally
+			{
+				lopetus.Dispose();
+				valikko.Close();
+				foreach (string f in Directory.GetFiles(Path.GetDirectoryName(nimi), Path.GetFileName(nimi) + "*")) File.Delete(f);
+			}
+		}
+
 		// A game saved after a few steps (Tallenna runs after every step) resumes, as Alkuvalikko's
 		// "Tallennetut" does it, at the same score, period and clock.
 		[Fact]
