@@ -43,24 +43,32 @@ namespace PelaajienSiirto
 
 		private void TaytaLista()
 		{
-			Pelaajalista.Items.Clear();
-			ListanOliot.Clear();
-			Joukkue J = Joukkue_Mista.SelectedItem as Joukkue;
+			TaytaLista(Joukkue_Mista.SelectedItem as Joukkue, Pelaajat, Maalivahdit, Pelaajalista, ListanOliot);
+		}
+
+		/// <summary>
+		/// Joukkueen pelaajat ja maalivahdit listaan; Oliot saa rivien Player- ja Goalie-oliot
+		/// samassa järjestyksessä (myös Kaupat käyttää tätä).
+		/// </summary>
+		public static void TaytaLista(Joukkue J, ArrayList Pelaajat, ArrayList Maalivahdit, ListBox Lista, ArrayList Oliot)
+		{
+			Lista.Items.Clear();
+			Oliot.Clear();
 			if (J == null) return;
 			foreach (Player P in Pelaajat)
 			{
 				if (P.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
 				{
-					ListanOliot.Add(P);
-					Pelaajalista.Items.Add(P.Name() + "  (" + P.Pelipaikka + ")");
+					Oliot.Add(P);
+					Lista.Items.Add(P.Name() + "  (" + P.Pelipaikka + ")");
 				}
 			}
 			foreach (Goalie G in Maalivahdit)
 			{
 				if (G.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
 				{
-					ListanOliot.Add(G);
-					Pelaajalista.Items.Add(G.Name() + "  (G)");
+					Oliot.Add(G);
+					Lista.Items.Add(G.Name() + "  (G)");
 				}
 			}
 		}

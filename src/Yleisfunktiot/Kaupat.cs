@@ -38,26 +38,7 @@ namespace Yleisfunktiot
 
 		private void TaytaLista(ComboBox Valinta, CheckedListBox Lista, ArrayList Oliot)
 		{
-			Lista.Items.Clear();
-			Oliot.Clear();
-			Joukkue J = Valinta.SelectedItem as Joukkue;
-			if (J == null) return;
-			foreach (Player P in Pelaajat)
-			{
-				if (P.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
-				{
-					Oliot.Add(P);
-					Lista.Items.Add(P.Name() + "  (" + P.Pelipaikka + ")");
-				}
-			}
-			foreach (Goalie G in Maalivahdit)
-			{
-				if (G.NykyinenJoukkue.Lyhytnimi == J.Lyhytnimi)
-				{
-					Oliot.Add(G);
-					Lista.Items.Add(G.Name() + "  (G)");
-				}
-			}
+			global::PelaajienSiirto.PelaajienSiirto.TaytaLista(Valinta.SelectedItem as Joukkue, Pelaajat, Maalivahdit, Lista, Oliot);
 		}
 
 		private void TaytaListat()
