@@ -445,7 +445,8 @@ namespace Peli
 			DialogResult = DialogResult.Cancel;
 		}
 
-		private static int Valittu(RadioButton[] napit)
+		// Index of the checked button; eiMitaan when none is checked.
+		private static int Valittu(RadioButton[] napit, int eiMitaan = 0)
 		{
 			for (int i = 0; i < napit.Length; i++)
 			{
@@ -454,7 +455,7 @@ namespace Peli
 					return i;
 				}
 			}
-			return 0;
+			return eiMitaan;
 		}
 
 		private static Player Pelaaja(ComboBox menu)
@@ -490,14 +491,7 @@ namespace Peli
 		// Index of the checked situation in TilanneNapit, -1 if none.
 		private int Tilanne()
 		{
-			for (int i = 0; i < TilanneNapit.Length; i++)
-			{
-				if (TilanneNapit[i].Checked)
-				{
-					return i;
-				}
-			}
-			return -1;
+			return Valittu(TilanneNapit, -1);
 		}
 
 		// Every situation remembers its own line and pair.

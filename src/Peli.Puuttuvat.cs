@@ -318,17 +318,16 @@ namespace Peli
 		}
 
 		/// <summary>
-		/// Paikan järjestysnumero kentällisissä: 0 LW, 1 C, 2 RW, 3 LD, 4 RD, 5 kuudes, -1 muu
-		/// (maalivahti tai ei ketään). Paikan muut nimet ovat samoja arvoja (Enums.cs).
+		/// Kentällisten paikat järjestyksessä 0 LW, 1 C, 2 RW, 3 LD, 4 RD, 5 kuudes. Paikan muut
+		/// nimet (Left, DefLeft ...) ovat samoja arvoja (Enums.cs).
 		/// </summary>
+		private static readonly Paikka[] Kentallispaikat = { Paikka.LW, Paikka.C, Paikka.RW, Paikka.LD, Paikka.RD, Paikka.Sixth };
+
+		/// <summary>Paikan järjestysnumero kentällisissä, -1 muu (maalivahti tai ei ketään).</summary>
 		private static int PaikanIndeksi(Paikka p)
 		{
-			Paikka[] paikat = { Paikka.LW, Paikka.C, Paikka.RW, Paikka.LD, Paikka.RD, Paikka.Sixth };
-			return Array.IndexOf(paikat, p);
+			return Array.IndexOf(Kentallispaikat, p);
 		}
-
-		/// <summary>Kiekollisen paikka samoilla nimillä kuin Eteneminen niitä vertaa.</summary>
-		private static readonly Paikka[] Kiekollisenpaikat = { Paikka.Left, Paikka.C, Paikka.Right, Paikka.DefLeft, Paikka.DefRight, Paikka.Sixth };
 
 		private Player[] KentallaOlevat(bool koti)
 		{
@@ -392,7 +391,7 @@ namespace Peli
 			}
 			T.KieJouKoti = koti;
 			T.Kiekollinen = pelaajat[i];
-			T.KiekollisenPaikka = Kiekollisenpaikat[i];
+			T.KiekollisenPaikka = Kentallispaikat[i];
 			Korosta(Valikot(koti)[i]);
 			if (OnPelaaja(T.Kiekollinen))
 				Korttimuutos(T.Kiekollinen);
