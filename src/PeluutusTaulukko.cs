@@ -105,8 +105,8 @@ namespace Peli
             this.Joukkuelista.SelectedValueChanged += new System.EventHandler(this.Joukkuelista_SelectedValueChanged);
             this.Ruutu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Ruutu_KeyDown);
             this.Ruutu.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Ruutu_CellClick);
-            // Mono raises CellClick only for cells, so header clicks are passed on from here.
-            this.Ruutu.MouseClick += delegate (object s, MouseEventArgs m) { DataGridView.HitTestInfo h = this.Ruutu.HitTest(m.X, m.Y); if (h.RowIndex == -1 || h.ColumnIndex == -1) this.Ruutu_CellClick(s, new DataGridViewCellEventArgs(h.ColumnIndex, h.RowIndex)); };
+            // Mono raises CellClick only for cells (.NET also for headers), so under Mono header clicks are passed on from here.
+            if (Type.GetType("Mono.Runtime") != null) this.Ruutu.MouseClick += delegate (object s, MouseEventArgs m) { DataGridView.HitTestInfo h = this.Ruutu.HitTest(m.X, m.Y); if (h.RowIndex == -1 || h.ColumnIndex == -1) this.Ruutu_CellClick(s, new DataGridViewCellEventArgs(h.ColumnIndex, h.RowIndex)); };
             this.Ruutu.RowHeightChanged += new System.Windows.Forms.DataGridViewRowEventHandler(this.Ruutu_RowHeightChanged);
             this.Ruutu.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Ruutu_CellValueChanged);
             this.SarakeLeveysVal.ValueChanged += new System.EventHandler(this.SarakeLeveysVal_ValueChanged);

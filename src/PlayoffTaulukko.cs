@@ -95,8 +95,8 @@ namespace Peli
 			Joukkuelista.SelectedValueChanged += Joukkuelista_SelectedValueChanged;
 			Ruutu.KeyDown += Ruutu_KeyDown;
 			Ruutu.CellClick += Ruutu_CellClick;
-			// Mono raises CellClick only for cells, so header clicks are passed on from here.
-			Ruutu.MouseClick += delegate (object s, MouseEventArgs m) { DataGridView.HitTestInfo h = Ruutu.HitTest(m.X, m.Y); if (h.RowIndex == -1 || h.ColumnIndex == -1) Ruutu_CellClick(s, new DataGridViewCellEventArgs(h.ColumnIndex, h.RowIndex)); };
+			// Mono raises CellClick only for cells (.NET also for headers), so under Mono header clicks are passed on from here.
+			if (Type.GetType("Mono.Runtime") != null) Ruutu.MouseClick += delegate (object s, MouseEventArgs m) { DataGridView.HitTestInfo h = Ruutu.HitTest(m.X, m.Y); if (h.RowIndex == -1 || h.ColumnIndex == -1) Ruutu_CellClick(s, new DataGridViewCellEventArgs(h.ColumnIndex, h.RowIndex)); };
 			Ruutu.RowHeightChanged += Ruutu_RowHeightChanged;
 			Ruutu.CellValueChanged += Ruutu_CellValueChanged;
 			SarakeLeveysVal.ValueChanged += SarakeLeveysVal_ValueChanged;

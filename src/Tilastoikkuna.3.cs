@@ -338,14 +338,15 @@ namespace Peli
 				{
 					// PlayOff-haarakkotaulukko
 					int suurinKierros = 0;
-					// The bracket starts from round 0 (the first round), so with no matches there is
-					// one empty round. Rounds must lie in 0..9, because pelejaKierroksella has ten
-					// slots and any other round number makes the increment below throw.
-					int kierrosOdotettu = 0;
+					// This starts as an upper bound and drops to the smallest round number found.
+					// Rounds must lie in 0..9, because pelejaKierroksella has ten slots and any
+					// other round number makes the increment below throw.
+					// With no cup or playoff match yet, the grid stays empty.
+					int kierrosOdotettu = 10;
 					int suurinKierrosJoukkueella = 0;
 					int osaottelunTunnusNumero;
 					
-					if (Menu_PelinTyyppi.SelectedIndex == 2)
+					if (Menu_PelinTyyppi.SelectedIndex == 2 && Tilasto.TilastoCUP.OtteluTilastot.Count > 0)
 					{
 						// CUP
 						
@@ -440,11 +441,11 @@ namespace Peli
 							otteluidenLegth[ottelunNumero - kierrosOdotettu]++;
 						}
 					}
-					else if (Menu_PelinTyyppi.SelectedIndex == 1)
+					else if (Menu_PelinTyyppi.SelectedIndex == 1 && Tilasto.TilastoPlayOff.OtteluTilastot.Count > 0)
 					{
 						// PlayOff:ssa on pakko olla erikseen
 						int suurinOsaottelu = 0;
-						int pienimOsaottelu = 1;
+						int pienimOsaottelu = 10;
 
 						for (osaottelunTunnusNumero = 0; osaottelunTunnusNumero < Tilasto.TilastoPlayOff.OtteluTilastot.Count; osaottelunTunnusNumero++)
 						{

@@ -145,6 +145,30 @@ namespace Peli.Tests
 		}
 
 		[Fact]
+		public void ASkaterMovedToNoTeamIsLeftOutOfThePlan()
+		{
+			string pelaajat = Path.Combine(Exe, "Pelaajat.xml");
+			talletetut[pelaajat] = File.ReadAllBytes(pelaajat);
+			using (var siirto = new PelaajienSiirto.PelaajienSiirto())
+			{
+				((ComboBox)Kentta(siirto, "Joukkue_Mista")).SelectedIndex = 0;   // EDM
+				((ListBox)Kentta(siirto, "Pelaajalista")).SelectedIndex = 1;     // Logan Nyberg
+				ComboBox minne = (ComboBox)Kentta(siirto, "Joukkue_Minne");
+				minne.SelectedIndex = minne.Items.Count - 1;
+				Assert.Equal(Joukkue.EIJ, ((Joukkue)minne.SelectedItem).Lyhytnimi);
+				Kutsu(siirto, "Nappi_Siirra_Click");
+			}
+
+			PeluutusTaulukko f = new PeluutusTaulukko();
+			DataGridView ruutu = ValitseJoukkue(f, "EDM");
+			System.Collections.Generic.List<object> nimet = new System.Collections.Generic.List<object>();
+			foreach (DataGridViewRow r in ruutu.Rows) nimet.Add(r.HeaderCell.Value);
+			Assert.Contains("Eetu Turner", nimet);
+			Assert.DoesNotContain("Logan Nyberg", nimet);
+			Sulje(f);
+		}
+
+		[Fact]
 		public void OneGoalieAGameTheLastMarkedStartsAndTheBestOtherIsBackup()
 		{
 			PeluutusTaulukko f = new PeluutusTaulukko();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -96,25 +97,22 @@ namespace Peli.Tests
 		}
 
 		[Fact]
-		public void VarausAntaaOmistajattomanPelaajanJoukkueelle()
+		public void VarausAntaaOmistajattomanPelaajanJaMaalivahdinJoukkueelle()
 		{
-			ArrayList ahf = Tiedostofunktiot.AHFPelaajat();
-			((AHFpelaaja)ahf[0]).Omistaja = new Joukkue();
-			using (StreamWriter w = new StreamWriter(Path.Combine(Kansio, "AHFPelaajat.xml")))
-				new XmlSerializer(typeof(ArrayList), new Type[] { typeof(AHFpelaaja) }).Serialize(w, ahf);
-			string id = ((AHFpelaaja)ahf[0]).ID;
-
+			// The shipped rosters hold one skater and one goalie with no owner.
 			using (var f = new DraftIkkuna())
 			{
 				ListBox vapaat = Osa<ListBox>(f, "Vapaat");
-				Assert.Equal(1, vapaat.Items.Count);
-				vapaat.SelectedIndex = 0;
+				Assert.Equal(new object[] { "Eero Lahti", "Oskari Hale  (G)" }, vapaat.Items.Cast<object>());
 				Osa<ComboBox>(f, "Joukkuelista").SelectedIndex = 2;
+				vapaat.SelectedIndex = 1;
 				Kutsu(f, "Nappi_Varaa_Click");
-				Assert.Equal(0, vapaat.Items.Count);
+				vapaat.SelectedIndex = 0;
+				Kutsu(f, "Nappi_Varaa_Click");
+				Assert.Empty(vapaat.Items);
 			}
-			ahf = Tiedostofunktiot.AHFPelaajat();
-			Assert.Equal("SJS", Joukkueessa(ahf, id));
+			Assert.Equal("SJS", Joukkueessa(Tiedostofunktiot.AHFPelaajat(), "lahtiee01"));
+			Assert.Contains(Tiedostofunktiot.AHFMoket().Cast<AHFmokke>(), m => m.ID == "haleos01" && m.Omistaja.Lyhytnimi == "SJS");
 		}
 
 		[Fact]

@@ -101,9 +101,9 @@ namespace Peli.Tests
 		/// PIT-TOR 3-2 in round 1 of season 2006: the match sets up its statistics, the result goes in
 		/// as the match fills it (the backups do not play), and T is written as TallennaLopputilasto does.
 		/// </summary>
-		private PelinTilasto Ottelu(out string tiedosto)
+		private PelinTilasto Ottelu(out string tiedosto, Pelityyppi tyyppi = Pelityyppi.Runkosarja, int osaottelu = 0)
 		{
-			Peli peli = new Peli(2006, J("PIT"), J("TOR"), Kokoonpano("PIT"), Kokoonpano("TOR"), 1, 0, null, null, Pelityyppi.Runkosarja);
+			Peli peli = new Peli(2006, J("PIT"), J("TOR"), Kokoonpano("PIT"), Kokoonpano("TOR"), 1, osaottelu, null, null, tyyppi);
 			TallennusTiedosto T = (TallennusTiedosto)typeof(Peli).GetField("T", Kaikki).GetValue(peli);
 			peli.Dispose();
 			PelinTilasto t = T.Tilasto;
@@ -115,7 +115,7 @@ namespace Peli.Tests
 			((PelaajanPeliTilasto)h.PelaajienTilastot[0]).G = 2;
 			h.AloittavanMokenTilasto.W = 1; h.AloittavanMokenTilasto.SA = 30; h.AloittavanMokenTilasto.GA = 2; h.AloittavanMokenTilasto.Ruudut = 300;
 			v.AloittavanMokenTilasto.L = 1; v.AloittavanMokenTilasto.SA = 25; v.AloittavanMokenTilasto.GA = 3; v.AloittavanMokenTilasto.Ruudut = 300;
-			tiedosto = Path.Combine(temp, "Tilasto_67_Runkosarja_kierros_1_PIT-TOR_3-2.Tilasto");
+			tiedosto = Path.Combine(temp, "Tilasto_67_" + tyyppi + "_kierros_1_PIT-TOR_3-2.Tilasto");
 			using (Stream s = File.Create(tiedosto)) new BinaryFormatter().Serialize(s, T);
 			return t;
 		}
@@ -203,6 +203,24 @@ namespace Peli.Tests
 			{
 				Assert.Empty(((KausiTilasto)new BinaryFormatter().Deserialize(s)).TilastoRunkosarja.OtteluTilastot);
 			}
+		}
+
+		[Fact]
+		public void PlayoffBracketIsEmptyWithNoMatchAndStartsAtTheFirstRoundPlayed()
+		{
+			DataGridView ruutu = (DataGridView)Kentta("Ruutu");
+			Valikko("Menu_PelinTyyppi").SelectedIndex = 1;
+			Valikko("Menu_Erikois").SelectedIndex = 6;
+			Kutsu("LyoJoukkueet");
+			Assert.Equal(0, ruutu.RowCount);
+
+			string tiedosto;
+			Ottelu(out tiedosto, Pelityyppi.PlayOffs, 1);
+			Kutsu("LiitaTilastot", (object)new string[] { tiedosto });
+			Kutsu("LyoJoukkueet");
+			Assert.Equal(2, ruutu.RowCount);
+			Assert.Equal("Kierros 1", ruutu.Rows[0].HeaderCell.Value);
+			Assert.Equal("PIT-TOR 3-2", ruutu.Rows[0].Cells[0].Value);
 		}
 
 		private void Tulos(string lyh, int w, int maalitFor, int maalitAg)

@@ -79,8 +79,8 @@ namespace Yleisfunktiot
 		public string JoukkueenNimi() { return Tieto(2, Nimi); }
 		public string KutsumaNimi() { return Tieto(2, Nimi); }
 		public string Division() { return Tieto(3, Divisioona); }
-		/// <summary>Index in Tiedostofunktiot.Joukkueet(); -1 for a team outside the league.</summary>
-		public int Jarjestysluku() { return Indeksi(Lyhytnimi); }
+		/// <summary>Index in Tiedostofunktiot.Joukkueet(); JOUKKUEITA (past the league's teams) for a team outside it.</summary>
+		public int Jarjestysluku() { int i = Indeksi(Lyhytnimi); return i >= 0 ? i : JOUKKUEITA; }
 
 		public override string ToString()
 		{
