@@ -40,6 +40,12 @@ namespace Peli.Tests
 			return sulkija;
 		}
 
+		/// <summary>Removes the files the match wrote under its file name (working save, statistics).</summary>
+		static void PoistaTiedostot(string nimi)
+		{
+			foreach (string f in Directory.GetFiles(Path.GetDirectoryName(nimi), Path.GetFileName(nimi) + "*")) File.Delete(f);
+		}
+
 		// The last squares of the third period are played step by step to the end: the final
 		// statistics file carries the score the window shows, and the working save is gone.
 		[Fact]
@@ -70,7 +76,7 @@ namespace Peli.Tests
 			finally
 			{
 				sulkija.Dispose();
-				foreach (string f in Directory.GetFiles(Path.GetDirectoryName(nimi), Path.GetFileName(nimi) + "*")) File.Delete(f);
+				PoistaTiedostot(nimi);
 			}
 		}
 
@@ -96,7 +102,7 @@ namespace Peli.Tests
 			{
 				sulkija.Dispose();
 				peli.Close();
-				foreach (string f in Directory.GetFiles(Path.GetDirectoryName(nimi), Path.GetFileName(nimi) + "*")) File.Delete(f);
+				PoistaTiedostot(nimi);
 			}
 		}
 
@@ -123,7 +129,7 @@ namespace Peli.Tests
 			{
 				lopetus.Dispose();
 				valikko.Close();
-				foreach (string f in Directory.GetFiles(Path.GetDirectoryName(nimi), Path.GetFileName(nimi) + "*")) File.Delete(f);
+				PoistaTiedostot(nimi);
 			}
 		}
 
