@@ -222,6 +222,13 @@ namespace Peli
 							}
 							kKotiKoksu = Tiedostofunktiot.TallennuskokoonpanotToKokoonpanot(tKotikoksu, pelaajat, maalivahdit);
 						}
+						else if (kKotiOK == true)
+						{
+							ValitusOK ilm = new ValitusOK("Ei ole kokoonpanoja",
+								"Kotijoukkueella ei ole kokoonpanoa tälle kierrokselle");
+							ilm.ShowDialog();
+							kKotiOK = false;
+						}
 					}
 					else
 					{
@@ -360,6 +367,13 @@ namespace Peli
 								kVierasOk = false;
 							}
 							kVierasKoksu = Tiedostofunktiot.TallennuskokoonpanotToKokoonpanot(tVierasKoksuu, pelaajat, maalivahdit);
+						}
+						else if (kVierasOk == true)
+						{
+							ValitusOK ilm = new ValitusOK("Ei ole kokoonpanoja",
+								"Vierasjoukkueella ei ole kokoonpanoa tälle kierrokselle");
+							ilm.ShowDialog();
+							kVierasOk = false;
 						}
 					}
 					else if (kVierasOk == true)

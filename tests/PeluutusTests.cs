@@ -98,6 +98,47 @@ namespace Peli.Tests
 			return nimet;
 		}
 
+		/// <summary>Starts a regular-season match from the main menu as the user does; gives the messages shown, and "Peli" if the match window opened.</summary>
+		private static System.Collections.Generic.List<string> AloitaOttelu(string koti, string vieras, int kierros)
+		{
+			System.Collections.Generic.List<string> naytetyt = new System.Collections.Generic.List<string>();
+			Alkuvalikko valikko = new Alkuvalikko();
+			Timer ajastin = new Timer();
+			ajastin.Interval = 100;
+			ajastin.Tick += delegate
+			{
+				foreach (Form d in new ArrayList(Application.OpenForms))
+				{
+					if (!d.Modal) continue;
+					if (d is RunPla) ((Button)Kentta(d, "Nappi_R")).PerformClick();
+					else if (d is UusiJoukkuevalinta)
+					{
+						((ComboBox)Kentta(d, "KotiMenu")).SelectedIndex = new Joukkue(koti, "", "", "").Jarjestysluku();
+						((ComboBox)Kentta(d, "VierasMenu")).SelectedIndex = new Joukkue(vieras, "", "", "").Jarjestysluku();
+						((NumericUpDown)Kentta(d, "Kierros")).Value = kierros;
+						Kutsu(d, "Nappi_OK_Click");
+					}
+					else
+					{
+						naytetyt.Add(d is Peli ? "Peli" : d.Controls.Find("Teksti", true)[0].Text);
+						d.DialogResult = DialogResult.Cancel;
+					}
+					break;
+				}
+			};
+			ajastin.Start();
+			try
+			{
+				Kutsu(valikko, "Nappi_Peli_Click");
+			}
+			finally
+			{
+				ajastin.Dispose();
+				valikko.Dispose();
+			}
+			return naytetyt;
+		}
+
 		private static ArrayList LueKoksut(string tiedosto)
 		{
 			using (Stream s = File.OpenRead(tiedosto)) return (ArrayList)new BinaryFormatter().Deserialize(s);
@@ -142,6 +183,12 @@ namespace Peli.Tests
 			Assert.Null(ruutu2.Rows[riviF + 2].Cells[4].Value);
 			Assert.Null(ruutu2.Rows[0].Cells[5].Value);
 			Sulje(f2);
+
+			// With plans for both teams but no line-up saved for round 45 (past the 44 rounds of the schedule), the menu says so and starts no match.
+			File.Copy(Path.Combine(temp, "Kokoonpanot", "TOR.bin"), Path.Combine(temp, "Kokoonpanot", "PIT.bin"));
+			System.Collections.Generic.List<string> naytetyt = AloitaOttelu("TOR", "PIT", 45);
+			Assert.Contains("Kotijoukkueella ei ole kokoonpanoa tälle kierrokselle", naytetyt);
+			Assert.DoesNotContain("Peli", naytetyt);
 		}
 
 		[Fact]
