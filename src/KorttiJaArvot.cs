@@ -90,7 +90,7 @@ namespace Peli
                 // The blank first header line matches the newline that starts Kortti_MIMA.Text, so
                 // AS, MC and GM line up with their codes.
                 Kortti_MIMAotsikko.Lines = new String[] { "", "AS", "MC", "GM" };
-                Kortti_PASSotsikko.Text = "PASS";
+                Kortti_PASSotsikko.Text = "RBND";
                 Kortti_Tilastorivi.Text = "             14 AHF 15";
                 Kortti_Tahti.Visible = false;
                 Kortti_Nimi.Text = Maalivahti.FirstName + " " + Maalivahti.LastName;

@@ -466,7 +466,7 @@ namespace Peli
             Korttitausta.Visible = true;
             Kortti_PASSotsikko.Text = "RBND";
             Kortti_MIMAotsikko.Lines = new string[4] { "", "AS", "MC", "GM" };
-            Kortti_PASSotsikko.Text = "PASS";
+            Kortti_PASSotsikko.Text = "RBND";
 
 
 
