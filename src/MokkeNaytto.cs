@@ -66,7 +66,7 @@ namespace Peli
                 // text, so AS, MC and GM sit beside their codes.
                 string[] rioc = { "", "AS", "MC", "GM" };
                 this.Kortti_MIMAotsikko.Lines = rioc;
-                this.Kortti_PASSotsikko.Text = "PASS";
+                this.Kortti_PASSotsikko.Text = "RBND";
                 // Each PadLeft width matches its header column: MIN 5, SHOTS 5, GOALS 4, SAVE % 5,
                 // GAA 4. For example, Mins "912" becomes "  912". PadLeft never truncates, so a
                 // longer value pushes the later columns right. A null statistic throws
