@@ -348,15 +348,15 @@ namespace Peli
                     Ruudukko2.Rows[i].Cells[3].Style.BackColor = Color.LightPink;
                     Ruudukko2.Rows[i].Cells[3].Style.SelectionBackColor = Color.LightPink;
 
-                    // Below the threshold the cell holds the number 0 rather than a TilastoOlio,
-                    // so the column mixes value types.
+                    // Below the threshold the cell holds a TilastoOlio showing 0, so the column
+                    // keeps one value type.
                     if (taso.GP >= HalfD)
                     {
                         Ruudukko2.Rows[i].Cells[4].Value = new TilastoOlio((offV).ToString(), taso.GP, taso.P, taso.G);
                     }
                     else
                     {
-                        Ruudukko2.Rows[i].Cells[4].Value = 0;
+                        Ruudukko2.Rows[i].Cells[4].Value = new TilastoOlio("0", 0, taso.P, taso.G);
                     }
 
                     Ruudukko2.Rows[i].Cells[4].Style.BackColor = Color.LightPink;
@@ -394,7 +394,7 @@ namespace Peli
                     }
                     else
                     {
-                        Ruudukko2.Rows[i].Cells[13].Value = 0;
+                        Ruudukko2.Rows[i].Cells[13].Value = 0.0;
                     }
 
                     Ruudukko2.Rows[i].Cells[13].Style.BackColor = Color.LightGoldenrodYellow;
@@ -484,7 +484,7 @@ namespace Peli
                     }
                     else
                     {
-                        Ruudukko.Rows[i].Cells[4].Value = 0;
+                        Ruudukko.Rows[i].Cells[4].Value = new TilastoOlio("0", 0, taso.P, taso.G);
                     }
 
                     Ruudukko.Rows[i].Cells[4].Style.BackColor = Color.LightPink;
@@ -520,7 +520,7 @@ namespace Peli
                     }
                     else
                     {
-                        Ruudukko.Rows[i].Cells[13].Value = 0;
+                        Ruudukko.Rows[i].Cells[13].Value = 0.0;
                     }
 
                     Ruudukko.Rows[i].Cells[13].Style.BackColor = Color.LightGoldenrodYellow;
@@ -596,7 +596,7 @@ namespace Peli
                     Ruudukko3.Rows[i].Cells[2].Style.BackColor = Color.LightPink;
                     Ruudukko3.Rows[i].Cells[2].Style.SelectionBackColor = Color.LightPink;
 
-                    // Unlike skaters, goalies always get a TilastoOlio here, whatever their GP.
+                    // Goalies always get a TilastoOlio here, whatever their GP.
                     Ruudukko3.Rows[i].Cells[3].Value = new TilastoOlio((offV).ToString(), taso.GP, taso.Pros, taso.W);
                     Ruudukko3.Rows[i].Cells[3].Style.BackColor = Color.LightPink;
                     Ruudukko3.Rows[i].Cells[3].Style.SelectionBackColor = Color.LightPink;
