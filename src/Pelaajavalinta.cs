@@ -24,9 +24,9 @@ namespace Peli
 			InitializeComponent();
 			Nappi.Enabled = false;
 			Lista.DataSource = Pelaajat;
-			// Attached after DataSource, so the automatic first selection is not checked and the
-			// button stays disabled until the selection changes.
+			// Attached after DataSource, so the automatic first selection is checked explicitly here.
 			Lista.SelectedValueChanged += Lista_SelectedValueChanged;
+			Lista_SelectedValueChanged(Lista, EventArgs.Empty);
 			base.DialogResult = DialogResult.None;
 			Nappi.Click += Nappi_Click;
 		}

@@ -106,6 +106,16 @@ namespace Peli.Tests
 			}
 		}
 
+		// The choice of who serves a penalty accepts the player selected as it opens, e.g. the only one listed.
+		[Fact]
+		public void PenaltyServerChoiceAcceptsThePlayerSelectedAtOpening()
+		{
+			using (Pelaajavalinta valinta = new Pelaajavalinta(new System.Collections.ArrayList { SaannotTests.Koksu("PIT").Pelaajat[0] }))
+			{
+				Assert.True(((Button)Kentta(valinta, "Nappi")).Enabled);
+			}
+		}
+
 		// "Tallenna ja lopeta" saves the game and ends the match window; the menu that opened it
 		// is usable again.
 		[Fact]
