@@ -625,8 +625,8 @@ namespace Peli
                     a_hbox.Tilasto.Rangaistukset.Penantyyppi = Yleisfunktiot.Penaluokka.Pieni;
                     a_hbox.Tilasto.Rangaistukset.Penaruudut = 6;
                     int a_i = PenaBoxH.Items.IndexOf(a_hbox);
-                    PenaAikaH.Items[a_i] = new Yleisfunktiot.Aika(5, false).ToString();
-                    T.PenaAjatItemsH[a_i] = new Yleisfunktiot.Aika(5, false).ToString();
+                    PenaAikaH.Items[a_i] = new Yleisfunktiot.Aika(6, false).Teksti();
+                    T.PenaAjatItemsH[a_i] = new Yleisfunktiot.Aika(6, false).Teksti();
                     LisaaTeksti(Environment.NewLine + a_hbox.LastName + " alkaa istumaan toista kakkostaan" + Environment.NewLine);
                     T.JokuPenaLoppui = true;
                 }
@@ -685,8 +685,8 @@ namespace Peli
                         b_hbox.Tilasto.Rangaistukset.Penantyyppi = Yleisfunktiot.Penaluokka.Pieni;
                         b_hbox.Tilasto.Rangaistukset.Penaruudut = 6;
                         int i = PenaBoxH.Items.IndexOf(b_hbox);
-                        PenaAikaH.Items[i] = new Yleisfunktiot.Aika(5, false).ToString();
-                        T.PenaAjatItemsH[i] = new Yleisfunktiot.Aika(5, false).ToString();
+                        PenaAikaH.Items[i] = new Yleisfunktiot.Aika(6, false).ToString();
+                        T.PenaAjatItemsH[i] = new Yleisfunktiot.Aika(6, false).ToString();
                         LisaaTeksti(Environment.NewLine + b_hbox.LastName + " alkaa istumaan toista kakkostaan" + Environment.NewLine);
                         T.JokuPenaLoppui = true;
                     }
