@@ -811,6 +811,11 @@ namespace Peli
             // A single dialog reports all problems at once.
             if (!this.T.SaaEdeta)
             {
+                if (this.T.Valitusteksti == "")
+                {
+                    this.T.Valitusteksti = "Siellä on jotain häikkää pelaajien kanssa";
+                }
+
                 // The dialog object is created and not kept; its constructor is all that is relied
                 // on here.
                 new ValitusOK("Pelaajat!", this.T.Valitusteksti);
