@@ -664,6 +664,8 @@ namespace Peli
 				T.Tilasto.JoukkueenPeliTilastoV.BenchMinors++;
 				T.BenchOnTulossaV = false;
 				TilaOnAloitus();
+				T.OffZoneH = false;
+				T.OffZoneV = false;
 				T.BenchTuleeNyt = true;
 			}
 		}
