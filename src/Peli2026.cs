@@ -237,7 +237,7 @@ namespace Peli
                         if (T.PenaStackVastaKatkollaH.Contains(GMpelaaja)) { T.PenaStackVastaKatkollaH.Remove(GMpelaaja); T.PenaStackVastaKatkollaH.Add(ValitunPelaaja); }
                     }
                     GMpelaaja.Tilasto.Rangaistukset.Penantyyppi = Yleisfunktiot.Penaluokka.gm;
-                    Rangaistus(GMpelaaja, true, Yleisfunktiot.Penaluokka.major_video_review,
+                    Rangaistus(GMpelaaja, true, Yleisfunktiot.Penaluokka.gm,
                                Yleisfunktiot.PenanTila.SaaOdottaaKatkoa,
                                Yleisfunktiot.Penaluokka.gm);
                 }
