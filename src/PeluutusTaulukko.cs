@@ -251,11 +251,13 @@ namespace Peli
         }
 
         /// <summary>
-        /// Attached to both FormClosing and Disposed. Whenever a team is selected, it offers to
-        /// save the current plan.
+        /// Attached to both FormClosing and Disposed, and runs only once, on whichever comes first.
+        /// Whenever a team is selected, it offers to save the current plan.
         /// </summary>
         private void PeluutusTaulukko_Disposed(object sender, EventArgs e)
         {
+            Disposed -= new EventHandler(this.PeluutusTaulukko_Disposed);
+            this.FormClosing -= new FormClosingEventHandler(this.PeluutusTaulukko_Disposed);
             if (Joukkuelista.SelectedIndex != -1)
             {
                 ValitusOKCancel Tallaako = new ValitusOKCancel("Tallennatko?", "Haluatko tallentaa vielä?");
@@ -888,6 +890,7 @@ namespace Peli
                             for (int j = RiviF + 2; j < RiviG; j++)
                             {
                                 this.Ruutu.Rows[j].Cells[e.ColumnIndex].Value = null;
+                                this.LaskeRivi(j, e.ColumnIndex);
                             }
                             Solu.Value = 1;
                         }
