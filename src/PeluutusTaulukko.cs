@@ -737,6 +737,11 @@ namespace Peli
                                     {
                                         ArrayList Joukki = (ArrayList)PT.Rivit()[j];
                                         Ruutu.Rows[i].Cells[k].Value = Joukki[k];
+                                        if (Joukki[k] == null)
+                                        {
+                                            this.LaskeSarake(i, k);
+                                            this.LaskeRivi(i, k);
+                                        }
                                     }
                                 }
 

@@ -62,6 +62,8 @@ namespace Peli
 		private Button Nappi_Rivit;
 		void PeluutusTaulukko_Disposed(object sender, EventArgs e)
 		{
+			Disposed -= PeluutusTaulukko_Disposed;
+			FormClosing -= PeluutusTaulukko_Disposed;
 			if(Joukkuelista.SelectedIndex != -1)
 			{
 				ValitusOKCancel V = new ValitusOKCancel("Tallennatko?", "Haluatko tallentaa vielä?");
@@ -105,8 +107,8 @@ namespace Peli
 			Nappi_Tyhjenna.Click += Nappi_Tyhjenna_Click;
 			Nappi_PerusKentat.Click += Nappi_PerusKentat_Click;
 			Disposed += PeluutusTaulukko_Disposed;
-			// The same handler runs on FormClosing and on Disposed. It asks about saving only
-			// while a team is selected.
+			// The same handler is attached to FormClosing and to Disposed, and runs only once, on
+			// whichever comes first. It asks about saving only while a team is selected.
 			FormClosing += PeluutusTaulukko_Disposed;
 			ToolTip T = new ToolTip();
 			T.SetToolTip(Nappi_Lataa, "Lataa tallennetut peluutukset." + Environment.NewLine + "Huom. tallentamattomat muutokset häviävät.");
@@ -707,6 +709,11 @@ namespace Peli
 											// and colours, and a goalie cell clears the other
 											// goalie cells of the same column.
 											Ruutu.Rows[R].Cells[J].Value = L[J];
+											if (L[J] == null)
+											{
+												LaskeSarake(R, J);
+												LaskeRivi(R, J);
+											}
 										}
 									}
 								}
