@@ -333,7 +333,7 @@ namespace Peli
                                     psa2 = psa2 + Environment.NewLine + ptw.PSA.ToString();
                                     psga2 = psga2 + Environment.NewLine + ptw.PSGA.ToString();
                                     jaat = jaat + Environment.NewLine + new Aika(ptw.Ruudut, false).Teksti();
-                                    decimal gaa3 = ptw.GA * (new decimal(150) / ptw.Ruudut);
+                                    decimal gaa3 = ptw.Ruudut > 0 ? ptw.GA * (new decimal(150) / ptw.Ruudut) : 0;
                                     gaa3 = Math.Round(gaa3, 2);
                                     gaa2 = gaa2 + Environment.NewLine + gaa3.ToString();
                                 }
