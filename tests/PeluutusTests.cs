@@ -33,7 +33,7 @@ namespace Peli.Tests
 			Directory.CreateDirectory(Path.Combine(temp, "Kokoonpanot"));
 			Directory.CreateDirectory(Path.Combine(temp, "Peluutustaulukot"));
 			Environment.CurrentDirectory = temp;
-			// The season files as the statistics window first makes them (Tilastoikkuna.2.cs).
+			// The season files as the statistics window first makes them (Tilastoikkuna.Sarjis.cs).
 			Luo(Kausi + ".SarjaOhjelma", new Sarjis());
 			Luo(Kausi + ".KausiTilasto", new KausiTilasto());
 			string bracket = Path.Combine(Exe, "Playoffs" + Kausi + ".xml");

@@ -1,4 +1,4 @@
-// Penalty minutes for the statistics (Peli.7.cs: using Pelistatistiikka).
+// Penalty minutes for the statistics (Peli.Rangaistus.cs: using Pelistatistiikka).
 namespace Pelistatistiikka
 {
 	/// <summary>Penalty minutes from the counts of each penalty kind.</summary>

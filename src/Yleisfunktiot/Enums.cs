@@ -32,7 +32,7 @@ namespace Yleisfunktiot
 		EiPeno = 6, EiMitaan = 6,
 	}
 
-	/// <summary>Rangaistuksen luokka (boksiaika ja tilasto). Kolme sanastoa: moottori, Peli.7 ja Peli.2.</summary>
+	/// <summary>Rangaistuksen luokka (boksiaika ja tilasto). Kolme sanastoa: moottori, Peli.Rangaistus ja Peli.Taustatyo.</summary>
 	[Serializable]
 	public enum Penaluokka
 	{
@@ -57,7 +57,7 @@ namespace Yleisfunktiot
 		MisconductAndMatch = 18,
 		Disqualification = 19,
 		SlashingBoth = 20,
-		// Omia arvojaan (Peli.8:n valinnat ja ulosajot)
+		// Omia arvojaan (Peli.Arvonnat:n valinnat ja ulosajot)
 		MatchpenaII = 22,
 		MatchpenaIII = 23,
 		Poisuljettu = 24,
@@ -101,7 +101,7 @@ namespace Yleisfunktiot
 		fightNonPugilistMisconducts = SlashingBoth, FivePlus10PlusMP = SlashingBoth,
 	}
 
-	/// <summary>Miten rangaistu pelaaja menee boksiin (Peli.7).</summary>
+	/// <summary>Miten rangaistu pelaaja menee boksiin (Peli.Rangaistus).</summary>
 	[Serializable]
 	public enum PenanTila
 	{

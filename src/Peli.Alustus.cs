@@ -363,7 +363,7 @@ namespace Peli
 		/// <summary>
 		/// Kiekko siirtyy joukkueen (koti) pelaajalle paikassa p: asettaa T.Kiekollinen,
 		/// T.KiekollisenPaikka ja T.KieJouKoti (viivästetyssä rangaistuksessa kiekko siirtyy
-		/// toiselle joukkueelle, Peli.10.cs:3521), korostaa pelaajan valikon ja näyttää hänen
+		/// toiselle joukkueelle, Peli.Eteneminen.cs), korostaa pelaajan valikon ja näyttää hänen
 		/// korttinsa. Paikka, jota
 		/// nykyisellä pelaajamäärällä ei ole, siirtyy lähimpään käytössä olevaan (laitahyökkääjä
 		/// keskelle, keskushyökkääjä oikealle laidalle). Maalivahdin paikalla vain korostetaan
