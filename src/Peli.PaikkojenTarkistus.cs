@@ -65,7 +65,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.LWH.LastName + " pois kentältä";
                 }
-                else if (this.T.LWH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.LWH))
+                else if (this.T.LWH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.LWH))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -109,7 +109,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.CH.LastName + " pois kentältä";
                 }
-                else if (this.T.CH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.CH))
+                else if (this.T.CH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.CH))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -155,7 +155,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.RWH.LastName + " pois kentältä";
                 }
-                else if (this.T.RWH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.RWH))
+                else if (this.T.RWH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.RWH))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -201,7 +201,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.LDH.LastName + " pois kentältä";
                 }
-                else if (this.T.LDH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.LDH))
+                else if (this.T.LDH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.LDH))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -247,7 +247,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.RDH.LastName + " pois kentältä";
                 }
-                else if (this.T.RDH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.RDH))
+                else if (this.T.RDH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.RDH))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -339,7 +339,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.SixthH.LastName + " pois kentältä";
                 }
-                else if (this.T.SixthH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.SixthH))
+                else if (this.T.SixthH.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.SixthH))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -385,7 +385,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.LWV.LastName + " pois kentältä";
                 }
-                else if (this.T.LWV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.LWV))
+                else if (this.T.LWV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.LWV))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -431,7 +431,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.CV.LastName + " pois kentältä";
                 }
-                else if (this.T.CV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.CV))
+                else if (this.T.CV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.CV))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -477,7 +477,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.RWV.LastName + " pois kentältä";
                 }
-                else if (this.T.RWV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.RWV))
+                else if (this.T.RWV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.RWV))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -523,7 +523,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.LDV.LastName + " pois kentältä";
                 }
-                else if (this.T.LDV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.LDV))
+                else if (this.T.LDV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.LDV))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -569,7 +569,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.RDV.LastName + " pois kentältä";
                 }
-                else if (this.T.RDV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.RDV))
+                else if (this.T.RDV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.RDV))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -657,7 +657,7 @@ namespace Peli
                     this.T.SaaEdeta = false;
                     this.T.Valitusteksti = this.T.Valitusteksti + this.T.SixthV.LastName + " pois kentältä";
                 }
-                else if (this.T.SixthV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || (object)this.T.Kiekollinen != (object)this.T.SixthV))
+                else if (this.T.SixthV.Tilasto.Pullassa && !this.T.DelayedPenaOnTulossa && (this.T.KiekollisenSaaVaihtaa || this.T.Kiekollinen != this.T.SixthV))
                 {
                     if (!this.T.SaaEdeta)
                     {
@@ -675,7 +675,7 @@ namespace Peli
             {
                 // The same Player object in both defence slots is caught directly, before the list
                 // is built.
-                if ((object)this.T.LDH == (object)this.T.RDH)
+                if (this.T.LDH == this.T.RDH)
                 {
                     this.T.SaaEdeta = false;
                 }
@@ -685,43 +685,43 @@ namespace Peli
                     // its player is already in the list; ArrayList.Contains compares with Equals.
                     // The defence pair is added unchecked because the test above already separated
                     // them.
-                    ArrayList arrayList = new ArrayList();
-                    arrayList.Add(this.T.LDH);
-                    arrayList.Add(this.T.RDH);
+                    ArrayList kotiPelaajat = new ArrayList();
+                    kotiPelaajat.Add(this.T.LDH);
+                    kotiPelaajat.Add(this.T.RDH);
                     // A player count of 4 leaves the centre out of the duplicate check, and 3
                     // (below) leaves out both wings. For example, with PlkmH 3 the list ends as
                     // LDH, RDH, CH, plus SixthH when KuudesH is set.
                     if (this.T.PlkmH != 4)
                     {
-                        if (arrayList.Contains(this.T.CH))
+                        if (kotiPelaajat.Contains(this.T.CH))
                         {
                             this.T.SaaEdeta = false;
                         }
                         else
                         {
-                            arrayList.Add(this.T.CH);
+                            kotiPelaajat.Add(this.T.CH);
                         }
                     }
 
                     if (this.T.PlkmH != 3)
                     {
-                        if (arrayList.Contains(this.T.LWH))
+                        if (kotiPelaajat.Contains(this.T.LWH))
                         {
                             this.T.SaaEdeta = false;
                         }
                         else
                         {
-                            arrayList.Add(this.T.LWH);
+                            kotiPelaajat.Add(this.T.LWH);
                         }
 
                         // RWH is compared against LWH as well, since LWH was added just before it.
-                        if (arrayList.Contains(this.T.RWH))
+                        if (kotiPelaajat.Contains(this.T.RWH))
                         {
                             this.T.SaaEdeta = false;
                         }
                         else
                         {
-                            arrayList.Add(this.T.RWH);
+                            kotiPelaajat.Add(this.T.RWH);
                         }
                     }
 
@@ -729,70 +729,70 @@ namespace Peli
                     // not in play.
                     if (this.T.KuudesH)
                     {
-                        if (arrayList.Contains(this.T.SixthH))
+                        if (kotiPelaajat.Contains(this.T.SixthH))
                         {
                             this.T.SaaEdeta = false;
                         }
                         else
                         {
-                            arrayList.Add(this.T.SixthH);
+                            kotiPelaajat.Add(this.T.SixthH);
                         }
                     }
                 }
 
                 // The visitor side repeats the home duplicate check with its own player count
                 // PlkmV and flag KuudesV.
-                if ((object)this.T.LDV == (object)this.T.RDV)
+                if (this.T.LDV == this.T.RDV)
                 {
                     this.T.SaaEdeta = false;
                 }
                 else
                 {
-                    ArrayList arrayList2 = new ArrayList();
-                    arrayList2.Add(this.T.LDV);
-                    arrayList2.Add(this.T.RDV);
+                    ArrayList vierasPelaajat = new ArrayList();
+                    vierasPelaajat.Add(this.T.LDV);
+                    vierasPelaajat.Add(this.T.RDV);
                     if (this.T.PlkmV != 4)
                     {
-                        if (arrayList2.Contains(this.T.CV))
+                        if (vierasPelaajat.Contains(this.T.CV))
                         {
                             this.T.SaaEdeta = false;
                         }
                         else
                         {
-                            arrayList2.Add(this.T.CV);
+                            vierasPelaajat.Add(this.T.CV);
                         }
                     }
 
                     if (this.T.PlkmV != 3)
                     {
-                        if (arrayList2.Contains(this.T.LWV))
+                        if (vierasPelaajat.Contains(this.T.LWV))
                         {
                             this.T.SaaEdeta = false;
                         }
                         else
                         {
-                            arrayList2.Add(this.T.LWV);
+                            vierasPelaajat.Add(this.T.LWV);
                         }
 
-                        if (arrayList2.Contains(this.T.RWV))
+                        if (vierasPelaajat.Contains(this.T.RWV))
                         {
                             this.T.SaaEdeta = false;
                         }
                         else
                         {
-                            arrayList2.Add(this.T.RWV);
+                            vierasPelaajat.Add(this.T.RWV);
                         }
                     }
 
                     if (this.T.KuudesV)
                     {
-                        if (arrayList2.Contains(this.T.SixthV))
+                        if (vierasPelaajat.Contains(this.T.SixthV))
                         {
                             this.T.SaaEdeta = false;
                         }
                         else
                         {
-                            arrayList2.Add(this.T.SixthV);
+                            vierasPelaajat.Add(this.T.SixthV);
                         }
                     }
                 }
@@ -841,7 +841,7 @@ namespace Peli
             // && binds tighter than ||. Lisa2Vari alone is enough to apply the play-time colours.
             // Without it, the colours apply only for a real player whose played time is zero or
             // less when measured with Ruudut().
-            if (Lisa2Vari || (object)player != null && player.FirstName != "" && player.Tilasto.PelaajanPeliAika().Ruudut() <= 0m)
+            if (Lisa2Vari || player != null && player.FirstName != "" && player.Tilasto.PelaajanPeliAika().Ruudut() <= 0m)
             {
                 KysLisa.BackColor = pelivarit.PeliAjanTaustaVari();
                 KysLisa.ForeColor = pelivarit.PeliAjanTekstiVari();
@@ -859,35 +859,35 @@ namespace Peli
             KysInfo.Font = pelivarit.OutputFontti();
             // Times and position checks are done only for a real player. The else branch blanks
             // all three texts so no stale values stay visible.
-            if ((object)player != null && player.FirstName != "")
+            if (player != null && player.FirstName != "")
             {
                 KysLisa.Text = player.Tilasto.PelaajanPeliAika().Teksti();
                 KysLisa2.Text = player.Tilasto.PelaajanVaihtoAika().Teksti();
-                bool flag = false;
+                bool vaaraPaikka = false;
                 // A forward slot requires exactly that forward position: LW, C or RW respectively.
                 if (Pelipaikka == Paikka.vasenHyokkaaja && !player.LW())
                 {
-                    flag = true;
+                    vaaraPaikka = true;
                 }
                 else if (Pelipaikka == Paikka.keskushyokkaaja && !player.C())
                 {
-                    flag = true;
+                    vaaraPaikka = true;
                 }
                 else if (Pelipaikka == Paikka.oikeaHyokkaaja && !player.RW())
                 {
-                    flag = true;
+                    vaaraPaikka = true;
                 }
                 else if (Pelipaikka == Paikka.vasenPakki || Pelipaikka == Paikka.oikeaPakki)
                 {
                     if (!player.LD() && !player.RD())
                     {
-                        flag = true;
+                        vaaraPaikka = true;
                     }
                 }
 
                 // The wrong-position colours overwrite the player colours set above, so the
                 // warning always shows.
-                if (flag)
+                if (vaaraPaikka)
                 {
                     KysInfo.ForeColor = pelivarit.VaaranPaikanTekstiVari();
                     KysInfo.BackColor = pelivarit.VaaranPaikanTaustaVari();
