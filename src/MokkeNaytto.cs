@@ -64,8 +64,7 @@ namespace Peli
                 this.Kortti_PASSotsikko.Text = "RBND";
                 // The blank first label lines up with the line break that starts Kortti_MIMA's
                 // text, so AS, MC and GM sit beside their codes.
-                string[] rioc = { "", "AS", "MC", "GM" };
-                this.Kortti_MIMAotsikko.Lines = rioc;
+                this.Kortti_MIMAotsikko.Lines = new string[] { "", "AS", "MC", "GM" };
                 this.Kortti_PASSotsikko.Text = "RBND";
                 // Each PadLeft width matches its header column: MIN 5, SHOTS 5, GOALS 4, SAVE % 5,
                 // GAA 4. For example, Mins "912" becomes "  912". PadLeft never truncates, so a

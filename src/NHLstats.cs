@@ -331,8 +331,8 @@ namespace Peli
 
                     // ID must be non-empty, because its first letter, lowercased, forms part of
                     // the link path.
-                    string aaa = "<a href=\"https://www.hockey-reference.com/players/" + taso.ID.Substring(0, 1).ToLower() + "/" + taso.ID + ".html\"target=\"_blank\">" + taso.Name() + "</a>";
-                    Ruudukko2.Rows[i].HeaderCell.Tag = aaa;
+                    string linkki = "<a href=\"https://www.hockey-reference.com/players/" + taso.ID.Substring(0, 1).ToLower() + "/" + taso.ID + ".html\"target=\"_blank\">" + taso.Name() + "</a>";
+                    Ruudukko2.Rows[i].HeaderCell.Tag = linkki;
 
                     Ruudukko2.Rows[i].Cells[0].Value = taso.NHLTeam;
                     Ruudukko2.Rows[i].Cells[0].Style.BackColor = Color.LightGray;
@@ -461,8 +461,8 @@ namespace Peli
 
                     Ruudukko.Rows[i].HeaderCell.Value = taso.Name();
 
-                    string aaa = "<a href=\"https://www.hockey-reference.com/players/" + taso.ID.Substring(0, 1).ToLower() + "/" + taso.ID + ".html\"target=\"_blank\">" + taso.Name() + "</a>";
-                    Ruudukko.Rows[i].HeaderCell.Tag = aaa;
+                    string linkki = "<a href=\"https://www.hockey-reference.com/players/" + taso.ID.Substring(0, 1).ToLower() + "/" + taso.ID + ".html\"target=\"_blank\">" + taso.Name() + "</a>";
+                    Ruudukko.Rows[i].HeaderCell.Tag = linkki;
 
                     Ruudukko.Rows[i].Cells[0].Value = taso.NHLTeam;
                     Ruudukko.Rows[i].Cells[0].Style.BackColor = Color.LightGray;
@@ -582,8 +582,8 @@ namespace Peli
                     offV.GP = taso.GP;
 
                     Ruudukko3.Rows[i].HeaderCell.Value = taso.Name();
-                    string aaa = "<a href=\"https://www.hockey-reference.com/players/" + taso.ID.Substring(0, 1).ToLower() + "/" + taso.ID + ".html\">" + taso.Name() + "</a>";
-                    Ruudukko3.Rows[i].HeaderCell.Tag = aaa;
+                    string linkki = "<a href=\"https://www.hockey-reference.com/players/" + taso.ID.Substring(0, 1).ToLower() + "/" + taso.ID + ".html\">" + taso.Name() + "</a>";
+                    Ruudukko3.Rows[i].HeaderCell.Tag = linkki;
 
                     Ruudukko3.Rows[i].Cells[0].Value = taso.NHLTeam;
                     Ruudukko3.Rows[i].Cells[0].Style.BackColor = Color.LightGray;
