@@ -799,19 +799,15 @@ namespace Peli
             }
             else
             {
-                // This branch is reached only after some slot check has fired. The fallback text
-                // keeps the dialog from opening with an empty or newline-only message.
+                // This branch is reached only after some slot check has fired.
                 this.T.SaaEdeta = false;
-                if (this.T.Valitusteksti == "" || this.T.Valitusteksti == Environment.NewLine)
-                {
-                    this.T.Valitusteksti = "Siellä on jotain häikkää pelaajien kanssa";
-                }
             }
 
-            // A single dialog reports all problems at once.
+            // A single dialog reports all problems at once. The fallback text keeps it from
+            // opening with an empty or newline-only message (a duplicate player appends no text).
             if (!this.T.SaaEdeta)
             {
-                if (this.T.Valitusteksti == "")
+                if (this.T.Valitusteksti == "" || this.T.Valitusteksti == Environment.NewLine)
                 {
                     this.T.Valitusteksti = "Siellä on jotain häikkää pelaajien kanssa";
                 }
