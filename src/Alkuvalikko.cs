@@ -484,6 +484,7 @@ namespace Peli
 			{
 				stream.Position = 0;
 				BinaryFormatter formatter = new BinaryFormatter();
+				formatter.Binder = new TallennusTiedostonTyypit();
 				TallennusTiedosto obj = (TallennusTiedosto)formatter.Deserialize(stream);
 
 				return obj;

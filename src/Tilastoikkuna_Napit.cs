@@ -42,6 +42,7 @@ namespace Peli
 					{
 						string Tilastotiedosto = Tiedostonimet[i];
 						IFormatter VarastotiedostoFormatter = new BinaryFormatter();
+						VarastotiedostoFormatter.Binder = new TallennusTiedostonTyypit();
 						TallennusTiedosto LadattuTallennusTiedosto = new TallennusTiedosto();
 						Stream LadattavaPelaajaStream = new FileStream(Tilastotiedosto, FileMode.Open, FileAccess.Read, FileShare.Read);
 						LadattuTallennusTiedosto = (TallennusTiedosto)VarastotiedostoFormatter.Deserialize(LadattavaPelaajaStream);
