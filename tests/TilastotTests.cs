@@ -206,11 +206,14 @@ namespace Peli.Tests
 		}
 
 		[Fact]
-		public void PlayoffBracketIsEmptyWithNoMatchAndStartsAtTheFirstRoundPlayed()
+		public void BracketsAreEmptyWithNoMatchAndThePlayoffStartsAtTheFirstRoundPlayed()
 		{
 			DataGridView ruutu = (DataGridView)Kentta("Ruutu");
-			Valikko("Menu_PelinTyyppi").SelectedIndex = 1;
+			Valikko("Menu_PelinTyyppi").SelectedIndex = 2;
 			Valikko("Menu_Erikois").SelectedIndex = 6;
+			Kutsu("LyoJoukkueet");
+			Assert.Equal(0, ruutu.RowCount);
+			Valikko("Menu_PelinTyyppi").SelectedIndex = 1;
 			Kutsu("LyoJoukkueet");
 			Assert.Equal(0, ruutu.RowCount);
 
